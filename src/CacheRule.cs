@@ -583,7 +583,7 @@ public sealed class CacheRule
 	/// </summary>
 	public bool IsDefault()
 	{
-		return !Compressed() && !Shared() && !Indexed() && !Cacheable() && !Pinned() && !Locked() && !Hidden() && !Archived() && Kind() == AnchorMode.ay;
+		return !Compressed() && !Shared() && !Indexed() && !Cacheable() && !Pinned() && !Locked() && !Hidden() && !Archived() && Kind() == AnchorMode.None;
 	}
 
 	/// <summary>
@@ -702,7 +702,7 @@ public sealed class CacheRule
 
 	private void ApplyDefaultPlacement(PageRule rule)
 	{
-		Kind(AnchorMode.ay);
+		Kind(AnchorMode.None);
 		Compressed(false);
 		Priority(rule.adv().aaq());
 		Indexed(true);
@@ -715,7 +715,7 @@ public sealed class CacheRule
 
 	private void ApplySnappedPlacement(PageRule rule)
 	{
-		Kind(AnchorMode.aw);
+		Kind(AnchorMode.Maximized);
 		Compressed(true);
 		Priority(rule.adv().aaq());
 		Indexed(false);
@@ -728,7 +728,7 @@ public sealed class CacheRule
 
 	private void ApplyDockedPlacement(PageRule rule)
 	{
-		Kind(AnchorMode.aq);
+		Kind(AnchorMode.Minimized);
 		Compressed(false);
 		Priority(rule.adv().aaq());
 		Indexed(false);
@@ -881,16 +881,16 @@ public sealed class CacheRule
 		// description continues with the flags.
 		switch (this.Kind())
 		{
-		case AnchorMode.ax:
+		case AnchorMode.Normal:
 			stringBuilder.Append(StringTable.GetString(1296104783));
 			break;
-		case AnchorMode.ay:
+		case AnchorMode.None:
 			stringBuilder.Append(StringTable.GetString(1296104775));
 			break;
-		case AnchorMode.aq:
+		case AnchorMode.Minimized:
 			stringBuilder.Append(StringTable.GetString(1296104731));
 			break;
-		case AnchorMode.aw:
+		case AnchorMode.Maximized:
 			stringBuilder.Append(StringTable.GetString(1296104721));
 			break;
 		}
@@ -1128,18 +1128,18 @@ public sealed class CacheRule
 		writer.Write(this.MustRevalidate());
 		writer.Write(this.IsPrivate());
 		// AnchorMode is stored as a fixed number rather than its enum value, so the file does not
-		// depend on the enum's underlying values. ax is 1, aw is 2, aq is 3, and ay or any other
-		// mode is 0.
+		// depend on the enum's underlying values. Normal is 1, Maximized is 2, Minimized is 3, and
+		// None or any other mode is 0.
 		int kind = 0;
 		switch (this.Kind())
 		{
-		case AnchorMode.ax:
+		case AnchorMode.Normal:
 			kind = 1;
 			break;
-		case AnchorMode.aw:
+		case AnchorMode.Maximized:
 			kind = 2;
 			break;
-		case AnchorMode.aq:
+		case AnchorMode.Minimized:
 			kind = 3;
 			break;
 		default:
@@ -1212,18 +1212,18 @@ public sealed class CacheRule
 		switch (kind)
 		{
 		case 1:
-			this.Kind(AnchorMode.ax);
+			this.Kind(AnchorMode.Normal);
 			break;
 		case 2:
-			this.Kind(AnchorMode.aw);
+			this.Kind(AnchorMode.Maximized);
 			break;
 		case 3:
-			this.Kind(AnchorMode.aq);
+			this.Kind(AnchorMode.Minimized);
 			break;
-		// A stored 0 and any unknown number both load as ay. A value beyond 3 is accepted
+		// A stored 0 and any unknown number both load as None. A value beyond 3 is accepted
 		// silently, not rejected.
 		default:
-			this.Kind(AnchorMode.ay);
+			this.Kind(AnchorMode.None);
 			break;
 		}
 		this.Pinned(reader.ReadBoolean());

@@ -30,9 +30,9 @@ public sealed class NameInputDialog : System.Windows.Forms.Form
 
 	private void ApplyLocalization()
 	{
-		this.Text = Localizer.fp(StringTable.zy(1296080777));
-		okButton.Text = Localizer.fp(StringTable.zy(1296087347));
-		cancelButton.Text = Localizer.fp(StringTable.zy(1296087332));
+		this.Text = Localizer.GetString(StringTable.GetString(1296080777));
+		okButton.Text = Localizer.GetString(StringTable.GetString(1296087347));
+		cancelButton.Text = Localizer.GetString(StringTable.GetString(1296087332));
 	}
 
 	private void OkButton_Click(object sender, System.EventArgs e)
@@ -42,7 +42,7 @@ public sealed class NameInputDialog : System.Windows.Forms.Form
 		SetValue(nameTextBox.Text.Trim());
 		if (AppHost.abk().gb(GetValue()))
 		{
-			System.Windows.Forms.MessageBox.Show(Localizer.fp(StringTable.zy(1296082798)), Localizer.fp(StringTable.zy(1296082573)), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+			System.Windows.Forms.MessageBox.Show(Localizer.GetString(StringTable.GetString(1296082798)), Localizer.GetString(StringTable.GetString(1296082573)), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 			// Returning without setting DialogResult keeps the dialog open so the user can pick
 			// another name.
 			return;
@@ -70,22 +70,22 @@ public sealed class NameInputDialog : System.Windows.Forms.Form
 		cancelButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
 		cancelButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 		cancelButton.Location = new System.Drawing.Point(176, 44);
-		cancelButton.Name = StringTable.zy(1296085416);
+		cancelButton.Name = StringTable.GetString(1296085416);
 		cancelButton.Size = new System.Drawing.Size(85, 24);
 		cancelButton.TabIndex = 3;
-		cancelButton.Text = StringTable.zy(1296085461);
+		cancelButton.Text = StringTable.GetString(1296085461);
 		cancelButton.UseVisualStyleBackColor = true;
 		okButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right;
 		okButton.Location = new System.Drawing.Point(85, 44);
-		okButton.Name = StringTable.zy(1296088860);
+		okButton.Name = StringTable.GetString(1296088860);
 		okButton.Size = new System.Drawing.Size(85, 24);
 		okButton.TabIndex = 2;
-		okButton.Text = StringTable.zy(1296088845);
+		okButton.Text = StringTable.GetString(1296088845);
 		okButton.UseVisualStyleBackColor = true;
 		okButton.Click += new System.EventHandler(OkButton_Click);
 		nameTextBox.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
 		nameTextBox.Location = new System.Drawing.Point(12, 12);
-		nameTextBox.Name = StringTable.zy(1296080819);
+		nameTextBox.Name = StringTable.GetString(1296080819);
 		nameTextBox.Size = new System.Drawing.Size(320, 20);
 		nameTextBox.TabIndex = 1;
 		AcceptButton = okButton;
@@ -97,13 +97,13 @@ public sealed class NameInputDialog : System.Windows.Forms.Form
 		base.Controls.Add(cancelButton);
 		base.Controls.Add(okButton);
 		FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-		Icon = (System.Drawing.Icon)resources.GetObject(StringTable.zy(1296088497));
+		Icon = (System.Drawing.Icon)resources.GetObject(StringTable.GetString(1296088497));
 		MaximizeBox = false;
 		MinimizeBox = false;
-		Name = StringTable.zy(1296080801);
+		Name = StringTable.GetString(1296080801);
 		ShowInTaskbar = false;
 		StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-		Text = StringTable.zy(1296080801);
+		Text = StringTable.GetString(1296080801);
 		ResumeLayout(false);
 		PerformLayout();
 	}

@@ -65,7 +65,7 @@ public sealed partial class PageSettingsForm : Form
 	private GroupBox hotkeyGroupBox;
 	private CheckBox sealedCheckBox;
 	/// <summary>
-	/// DropDownList stops free typing, so only names loaded from AppHost.abm() can be chosen.
+	/// DropDownList stops free typing, so only names loaded from AppHost.GetSupportedKeys() can be chosen.
 	/// </summary>
 	private ComboBox keyComboBox;
 	private CheckBox frozenCheckBox;

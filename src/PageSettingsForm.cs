@@ -44,10 +44,10 @@ public sealed partial class PageSettingsForm : Form
 	{
 		InitializeComponent();
 		referenceRule = reference;
-		highlightInvalid = AppHost.abj().aem().agp(StringTable.GetString(1296084891)).agh();
+		highlightInvalid = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084891)).GetBoolValue();
 		string keyCode;
 		// The combo is a DropDownList, so its Text is either one of these Keys names or empty.
-		foreach (Keys keyCodes in AppHost.abm())
+		foreach (Keys keyCodes in AppHost.GetSupportedKeys())
 		{
 			keyCode = Enum.GetName(typeof(Keys), keyCodes);
 			keyComboBox.Items.Add(keyCode);
@@ -60,7 +60,7 @@ public sealed partial class PageSettingsForm : Form
 		{
 			if (Screen.AllScreens[i].Primary)
 			{
-				cacheScreenLabel.Text = Localizer.fp(StringTable.GetString(1296073305)) + StringTable.GetString(1296073280) + i.ToString(CultureInfo.InvariantCulture);
+				cacheScreenLabel.Text = Localizer.GetString(StringTable.GetString(1296073305)) + StringTable.GetString(1296073280) + i.ToString(CultureInfo.InvariantCulture);
 				placementScreenLabel.Text = cacheScreenLabel.Text;
 				break;
 			}
@@ -135,49 +135,49 @@ public sealed partial class PageSettingsForm : Form
 
 	private void Localize()
 	{
-		Text = editedRule == null ? Localizer.fp(StringTable.GetString(1296073118)) : Localizer.fp(StringTable.GetString(1296073336));
-		labelGroupBox.Text = Localizer.fp(StringTable.GetString(1296073093));
-		matchGroupBox.Text = Localizer.fp(StringTable.GetString(1296073126));
-		nameCheckBox.Text = Localizer.fp(StringTable.GetString(1296073159));
-		pathCheckBox.Text = Localizer.fp(StringTable.GetString(1296073197));
-		authorCheckBox.Text = Localizer.fp(StringTable.GetString(1296072979));
-		tagsCheckBox.Text = Localizer.fp(StringTable.GetString(1296073017));
-		nameRegexCheckBox.Text = Localizer.fp(StringTable.GetString(1296072993));
-		pathRegexCheckBox.Text = Localizer.fp(StringTable.GetString(1296072993));
-		authorRegexCheckBox.Text = Localizer.fp(StringTable.GetString(1296072993));
-		tagsRegexCheckBox.Text = Localizer.fp(StringTable.GetString(1296072993));
-		cacheGroupBox.Text = Localizer.fp(StringTable.GetString(1296073037));
-		noCacheCheckBox.Text = Localizer.fp(StringTable.GetString(1296073073));
-		noStoreCheckBox.Text = Localizer.fp(StringTable.GetString(1296072853));
-		mustRevalidateCheckBox.Text = Localizer.fp(StringTable.GetString(1296072889));
-		privateCheckBox.Text = Localizer.fp(StringTable.GetString(1296072925));
-		ageCheckBox.Text = Localizer.fp(StringTable.GetString(1296072957));
-		limitsCheckBox.Text = Localizer.fp(StringTable.GetString(1296072934));
-		placementGroupBox.Text = Localizer.fp(StringTable.GetString(1296072715));
-		normalRadioButton.Text = Localizer.fp(StringTable.GetString(1296072740));
-		maximizedRadioButton.Text = Localizer.fp(StringTable.GetString(1296072773));
-		minimizedRadioButton.Text = Localizer.fp(StringTable.GetString(1296072805));
-		noneRadioButton.Text = Localizer.fp(StringTable.GetString(1296076677));
-		kindGroupBox.Text = Localizer.fp(StringTable.GetString(1296076713));
-		compressedCheckBox.Text = Localizer.fp(StringTable.GetString(1296076752));
-		sharedCheckBox.Text = Localizer.fp(StringTable.GetString(1296076787));
-		indexedCheckBox.Text = Localizer.fp(StringTable.GetString(1296076568));
-		cacheableCheckBox.Text = Localizer.fp(StringTable.GetString(1296076603));
-		flagsGroupBox.Text = Localizer.fp(StringTable.GetString(1296076578));
-		pinnedCheckBox.Text = Localizer.fp(StringTable.GetString(1296076618));
-		lockedCheckBox.Text = Localizer.fp(StringTable.GetString(1296076650));
-		hiddenCheckBox.Text = Localizer.fp(StringTable.GetString(1296076429));
-		archivedCheckBox.Text = Localizer.fp(StringTable.GetString(1296076455));
-		hotkeyGroupBox.Text = Localizer.fp(StringTable.GetString(1296087653));
-		snapshotCheckBox.Text = Localizer.fp(StringTable.GetString(1296087443));
-		frozenCheckBox.Text = Localizer.fp(StringTable.GetString(1296087486));
-		sealedCheckBox.Text = Localizer.fp(StringTable.GetString(1296087462));
-		trackedCheckBox.Text = Localizer.fp(StringTable.GetString(1296087500));
-		verifiedCheckBox.Text = Localizer.fp(StringTable.GetString(1296087536));
-		loadButton.Text = Localizer.fp(StringTable.GetString(1296076482));
-		applyButton.Text = Localizer.fp(StringTable.GetString(1296087300));
-		okButton.Text = Localizer.fp(StringTable.GetString(1296087347));
-		cancelButton.Text = Localizer.fp(StringTable.GetString(1296087332));
+		Text = editedRule == null ? Localizer.GetString(StringTable.GetString(1296073118)) : Localizer.GetString(StringTable.GetString(1296073336));
+		labelGroupBox.Text = Localizer.GetString(StringTable.GetString(1296073093));
+		matchGroupBox.Text = Localizer.GetString(StringTable.GetString(1296073126));
+		nameCheckBox.Text = Localizer.GetString(StringTable.GetString(1296073159));
+		pathCheckBox.Text = Localizer.GetString(StringTable.GetString(1296073197));
+		authorCheckBox.Text = Localizer.GetString(StringTable.GetString(1296072979));
+		tagsCheckBox.Text = Localizer.GetString(StringTable.GetString(1296073017));
+		nameRegexCheckBox.Text = Localizer.GetString(StringTable.GetString(1296072993));
+		pathRegexCheckBox.Text = Localizer.GetString(StringTable.GetString(1296072993));
+		authorRegexCheckBox.Text = Localizer.GetString(StringTable.GetString(1296072993));
+		tagsRegexCheckBox.Text = Localizer.GetString(StringTable.GetString(1296072993));
+		cacheGroupBox.Text = Localizer.GetString(StringTable.GetString(1296073037));
+		noCacheCheckBox.Text = Localizer.GetString(StringTable.GetString(1296073073));
+		noStoreCheckBox.Text = Localizer.GetString(StringTable.GetString(1296072853));
+		mustRevalidateCheckBox.Text = Localizer.GetString(StringTable.GetString(1296072889));
+		privateCheckBox.Text = Localizer.GetString(StringTable.GetString(1296072925));
+		ageCheckBox.Text = Localizer.GetString(StringTable.GetString(1296072957));
+		limitsCheckBox.Text = Localizer.GetString(StringTable.GetString(1296072934));
+		placementGroupBox.Text = Localizer.GetString(StringTable.GetString(1296072715));
+		normalRadioButton.Text = Localizer.GetString(StringTable.GetString(1296072740));
+		maximizedRadioButton.Text = Localizer.GetString(StringTable.GetString(1296072773));
+		minimizedRadioButton.Text = Localizer.GetString(StringTable.GetString(1296072805));
+		noneRadioButton.Text = Localizer.GetString(StringTable.GetString(1296076677));
+		kindGroupBox.Text = Localizer.GetString(StringTable.GetString(1296076713));
+		compressedCheckBox.Text = Localizer.GetString(StringTable.GetString(1296076752));
+		sharedCheckBox.Text = Localizer.GetString(StringTable.GetString(1296076787));
+		indexedCheckBox.Text = Localizer.GetString(StringTable.GetString(1296076568));
+		cacheableCheckBox.Text = Localizer.GetString(StringTable.GetString(1296076603));
+		flagsGroupBox.Text = Localizer.GetString(StringTable.GetString(1296076578));
+		pinnedCheckBox.Text = Localizer.GetString(StringTable.GetString(1296076618));
+		lockedCheckBox.Text = Localizer.GetString(StringTable.GetString(1296076650));
+		hiddenCheckBox.Text = Localizer.GetString(StringTable.GetString(1296076429));
+		archivedCheckBox.Text = Localizer.GetString(StringTable.GetString(1296076455));
+		hotkeyGroupBox.Text = Localizer.GetString(StringTable.GetString(1296087653));
+		snapshotCheckBox.Text = Localizer.GetString(StringTable.GetString(1296087443));
+		frozenCheckBox.Text = Localizer.GetString(StringTable.GetString(1296087486));
+		sealedCheckBox.Text = Localizer.GetString(StringTable.GetString(1296087462));
+		trackedCheckBox.Text = Localizer.GetString(StringTable.GetString(1296087500));
+		verifiedCheckBox.Text = Localizer.GetString(StringTable.GetString(1296087536));
+		loadButton.Text = Localizer.GetString(StringTable.GetString(1296076482));
+		applyButton.Text = Localizer.GetString(StringTable.GetString(1296087300));
+		okButton.Text = Localizer.GetString(StringTable.GetString(1296087347));
+		cancelButton.Text = Localizer.GetString(StringTable.GetString(1296087332));
 	}
 
 	private void LoadRule(CacheRule rule)
@@ -309,29 +309,29 @@ public sealed partial class PageSettingsForm : Form
 		// first failing check shows its warning and returns false; no later check runs.
 		if (CountCriteria() == 0)
 		{
-			MessageBox.Show(this, String.Format(CultureInfo.InvariantCulture, StringTable.GetString(1296087247), Localizer.fp(StringTable.GetString(1296076529)), Localizer.fp(StringTable.GetString(1296076297))), Localizer.fp(StringTable.GetString(1296082729)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			MessageBox.Show(this, String.Format(CultureInfo.InvariantCulture, StringTable.GetString(1296087247), Localizer.GetString(StringTable.GetString(1296076529)), Localizer.GetString(StringTable.GetString(1296076297))), Localizer.GetString(StringTable.GetString(1296082729)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			return false;
 		}
 		// An empty name is refused here only in regex mode. An empty plain name goes on to
 		// CompileName.
 		if (nameCheckBox.Checked && String.IsNullOrEmpty(nameTextBox.Text.Trim()) && nameRegexCheckBox.Checked)
 		{
-			MessageBox.Show(this, String.Format(CultureInfo.InvariantCulture, StringTable.GetString(1296076321), Localizer.fp(StringTable.GetString(1296076365)), Localizer.fp(StringTable.GetString(1296076403)), Localizer.fp(StringTable.GetString(1296076185))), Localizer.fp(StringTable.GetString(1296082729)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			MessageBox.Show(this, String.Format(CultureInfo.InvariantCulture, StringTable.GetString(1296076321), Localizer.GetString(StringTable.GetString(1296076365)), Localizer.GetString(StringTable.GetString(1296076403)), Localizer.GetString(StringTable.GetString(1296076185))), Localizer.GetString(StringTable.GetString(1296082729)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			return false;
 		}
 		if (pathCheckBox.Checked && String.IsNullOrEmpty(pathTextBox.Text.Trim()))
 		{
-			MessageBox.Show(this, String.Format(CultureInfo.InvariantCulture, StringTable.GetString(1296087247), Localizer.fp(StringTable.GetString(1296076223)), Localizer.fp(StringTable.GetString(1296076196))), Localizer.fp(StringTable.GetString(1296082729)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			MessageBox.Show(this, String.Format(CultureInfo.InvariantCulture, StringTable.GetString(1296087247), Localizer.GetString(StringTable.GetString(1296076223)), Localizer.GetString(StringTable.GetString(1296076196))), Localizer.GetString(StringTable.GetString(1296082729)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			return false;
 		}
 		if (authorCheckBox.Checked && String.IsNullOrEmpty(authorTextBox.Text.Trim()))
 		{
-			MessageBox.Show(this, String.Format(CultureInfo.InvariantCulture, StringTable.GetString(1296087247), Localizer.fp(StringTable.GetString(1296076233)), Localizer.fp(StringTable.GetString(1296076266))), Localizer.fp(StringTable.GetString(1296082729)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			MessageBox.Show(this, String.Format(CultureInfo.InvariantCulture, StringTable.GetString(1296087247), Localizer.GetString(StringTable.GetString(1296076233)), Localizer.GetString(StringTable.GetString(1296076266))), Localizer.GetString(StringTable.GetString(1296082729)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			return false;
 		}
 		if (tagsCheckBox.Checked && String.IsNullOrEmpty(tagsTextBox.Text.Trim()))
 		{
-			MessageBox.Show(this, String.Format(CultureInfo.InvariantCulture, StringTable.GetString(1296087247), Localizer.fp(StringTable.GetString(1296076043)), Localizer.fp(StringTable.GetString(1296076075))), Localizer.fp(StringTable.GetString(1296082729)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			MessageBox.Show(this, String.Format(CultureInfo.InvariantCulture, StringTable.GetString(1296087247), Localizer.GetString(StringTable.GetString(1296076043)), Localizer.GetString(StringTable.GetString(1296076075))), Localizer.GetString(StringTable.GetString(1296082729)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			return false;
 		}
 
@@ -344,15 +344,15 @@ public sealed partial class PageSettingsForm : Form
 		// A snapshot needs a key, because the key name is what gets registered and stored.
 		if (snapshotCheckBox.Checked && String.IsNullOrEmpty(keyComboBox.Text))
 		{
-			MessageBox.Show(this, Localizer.fp(StringTable.GetString(1296082765)), Localizer.fp(StringTable.GetString(1296082729)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+			MessageBox.Show(this, Localizer.GetString(StringTable.GetString(1296082765)), Localizer.GetString(StringTable.GetString(1296082729)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			return false;
 		}
 
 		// Only when the setting is on is a rule with no action questioned. Yes, the default
 		// button, keeps it; No sends the user back to the dialog.
-		if ((CountActions() == 0) && AppHost.abj().aem().agp(StringTable.GetString(1296080944)).agh())
+		if ((CountActions() == 0) && AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296080944)).GetBoolValue())
 		{
-			var answer = MessageBox.Show(this, String.Format(CultureInfo.InvariantCulture, StringTable.GetString(1296087247), Localizer.fp(StringTable.GetString(1296076107)), Localizer.fp(StringTable.GetString(1296076140))), Localizer.fp(StringTable.GetString(1296082729)), MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
+			var answer = MessageBox.Show(this, String.Format(CultureInfo.InvariantCulture, StringTable.GetString(1296087247), Localizer.GetString(StringTable.GetString(1296076107)), Localizer.GetString(StringTable.GetString(1296076140))), Localizer.GetString(StringTable.GetString(1296082729)), MessageBoxButtons.YesNo, MessageBoxIcon.Warning, MessageBoxDefaultButton.Button1);
 			if (answer == DialogResult.No) { return false; }
 		}
 
@@ -361,7 +361,7 @@ public sealed partial class PageSettingsForm : Form
 
 	private void ShowPatternError(String pattern)
 	{
-		MessageBox.Show(this, String.Format(CultureInfo.InvariantCulture, Localizer.fp(StringTable.GetString(1296075917)), pattern), Localizer.fp(StringTable.GetString(1296082729)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+		MessageBox.Show(this, String.Format(CultureInfo.InvariantCulture, Localizer.GetString(StringTable.GetString(1296075917)), pattern), Localizer.GetString(StringTable.GetString(1296082729)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 	}
 
 	/// <summary>
@@ -375,9 +375,9 @@ public sealed partial class PageSettingsForm : Form
 			if (snapshotCheckBox.Checked)
 			{
 				var profile = new KeyProfile(keyComboBox.Text, sealedCheckBox.Checked, trackedCheckBox.Checked, verifiedCheckBox.Checked, frozenCheckBox.Checked);
-				if (!AppHost.abn().agc(profile))
+				if (!AppHost.GetHotKeysHandler().agc(profile))
 				{
-					MessageBox.Show(this, Localizer.fp(StringTable.GetString(1296082614)), Localizer.fp(StringTable.GetString(1296082729)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					MessageBox.Show(this, Localizer.GetString(StringTable.GetString(1296082614)), Localizer.GetString(StringTable.GetString(1296082729)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					return false;
 				}
 			}
@@ -749,7 +749,7 @@ public sealed partial class PageSettingsForm : Form
 			{
 				// Overwrites editedRule from the chosen item right away, and the controls are
 				// reloaded from it. Cancel leaves the rule unchanged.
-				editedRule.Initialize(dialog.oz(), AppHost.abj().aem().agp(StringTable.GetString(1296082829)).agh(), AppHost.abj().aem().agp(StringTable.GetString(1296082848)).agh(), AppHost.abj().aem().agp(StringTable.GetString(1296082927)).agh());
+				editedRule.Initialize(dialog.oz(), AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082829)).GetBoolValue(), AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082848)).GetBoolValue(), AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082927)).GetBoolValue());
 				LoadRule(editedRule);
 				UpdateControls();
 				MarkInvalidValues();
@@ -774,15 +774,15 @@ public sealed partial class PageSettingsForm : Form
 			// No match turns the strip red; one or more turn it green, with the count shown when
 			// there are several.
 			case 0:
-				statusLabel.Text = Localizer.fp(StringTable.GetString(1296082650));
+				statusLabel.Text = Localizer.GetString(StringTable.GetString(1296082650));
 				statusStrip.BackColor = Color.LightCoral;
 				break;
 			case 1:
-				statusLabel.Text = Localizer.fp(StringTable.GetString(1296075954));
+				statusLabel.Text = Localizer.GetString(StringTable.GetString(1296075954));
 				statusStrip.BackColor = Color.LightGreen;
 				break;
 			default:
-				statusLabel.Text = String.Format(CultureInfo.InvariantCulture, Localizer.fp(StringTable.GetString(1296075979)), matches.Count);
+				statusLabel.Text = String.Format(CultureInfo.InvariantCulture, Localizer.GetString(StringTable.GetString(1296075979)), matches.Count);
 				statusStrip.BackColor = Color.LightGreen;
 				break;
 		}
@@ -801,7 +801,7 @@ public sealed partial class PageSettingsForm : Form
 		var found = RuleFinder.yq(testRule, editedRule.Criteria().adl());
 		if (found.Count == 0)
 		{
-			statusLabel.Text = Localizer.fp(StringTable.GetString(1296082650));
+			statusLabel.Text = Localizer.GetString(StringTable.GetString(1296082650));
 			statusStrip.BackColor = Color.LightCoral;
 			return;
 		}
@@ -812,7 +812,7 @@ public sealed partial class PageSettingsForm : Form
 			match.ud(testRule);
 		}
 
-		var comp = AppHost.abj().aem().agp(StringTable.GetString(1296082668)).agg();
+		var comp = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082668)).GetIntValue();
 		// A negative setting falls back to 20.
 		if (comp < 0) { comp = 20; }
 		var countdown = new CountdownDialog(comp);

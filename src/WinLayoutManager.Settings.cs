@@ -95,12 +95,12 @@ public sealed class OptionsForm : Form
     {
         // An empty combo text, which means nothing is selected in a DropDownList, counts as a
         // change only if the stored key name is not empty as well.
-        if ((string.Compare(cmbSaveDockLayoutHotKey.Text, AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084724)).GetStringValue(), StringComparison.OrdinalIgnoreCase) != 0) ||
-        (cbSaveDockLayoutHotKeyEnabled.Checked != AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084688)).GetBoolValue()) ||
-        (cbSaveDockLayoutHKAlt.Checked != AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084497)).GetBoolValue()) ||
-        (cbSaveDockLayoutHKWin.Checked != AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084530)).GetBoolValue()) ||
-        (cbSaveDockLayoutHKCtrl.Checked != AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084565)).GetBoolValue()) ||
-        (cbSaveDockLayoutHKShift.Checked != AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084598)).GetBoolValue()))
+        if ((string.Compare(cmbSaveDockLayoutHotKey.Text, AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084724)).GetStringValue(), StringComparison.OrdinalIgnoreCase) != 0) ||
+        (cbSaveDockLayoutHotKeyEnabled.Checked != AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084688)).GetBoolValue()) ||
+        (cbSaveDockLayoutHKAlt.Checked != AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084497)).GetBoolValue()) ||
+        (cbSaveDockLayoutHKWin.Checked != AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084530)).GetBoolValue()) ||
+        (cbSaveDockLayoutHKCtrl.Checked != AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084565)).GetBoolValue()) ||
+        (cbSaveDockLayoutHKShift.Checked != AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084598)).GetBoolValue()))
         {
             // Any single difference is enough. The modifiers and the enabled flag are compared
             // too, because the registration has to be rebuilt when one of them changes.
@@ -118,12 +118,12 @@ public sealed class OptionsForm : Form
     /// </summary>
     private bool isRecallDockLayoutHotKeyChanged()
     {
-        if ((string.Compare(cmbRecallDockLayoutHotKey.Text, AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084411)).GetStringValue(), StringComparison.OrdinalIgnoreCase) != 0) ||
-        (cbRecallDockLayoutHotKeyEnabled.Checked != AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084376)).GetBoolValue()) ||
-        (cbRecallDockLayoutHKAlt.Checked != AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084440)).GetBoolValue()) ||
-        (cbRecallDockLayoutHKWin.Checked != AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084472)).GetBoolValue()) ||
-        (cbRecallDockLayoutHKCtrl.Checked != AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084250)).GetBoolValue()) ||
-        (cbRecallDockLayoutHKShift.Checked != AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084282)).GetBoolValue()))
+        if ((string.Compare(cmbRecallDockLayoutHotKey.Text, AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084411)).GetStringValue(), StringComparison.OrdinalIgnoreCase) != 0) ||
+        (cbRecallDockLayoutHotKeyEnabled.Checked != AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084376)).GetBoolValue()) ||
+        (cbRecallDockLayoutHKAlt.Checked != AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084440)).GetBoolValue()) ||
+        (cbRecallDockLayoutHKWin.Checked != AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084472)).GetBoolValue()) ||
+        (cbRecallDockLayoutHKCtrl.Checked != AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084250)).GetBoolValue()) ||
+        (cbRecallDockLayoutHKShift.Checked != AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084282)).GetBoolValue()))
         {
             return true;
         }
@@ -141,50 +141,50 @@ public sealed class OptionsForm : Form
     {
         // Runs after LoadValues, so the localized captions replace the placeholder texts the
         // designer code sets in InitializeComponents.
-        this.Text = Localizer.GetString(StringTable.Get(1296083813));
-        this.gbAppSettings.Text = Localizer.GetString(StringTable.Get(1296083596));
-        this.cbStartWinWithCollectionLoaded.Text = Localizer.GetString(StringTable.Get(1296087810));
-        this.cbLogToLocalWindow.Text = Localizer.GetString(StringTable.Get(1296087901));
-        this.cbLogToEventViewer.Text = Localizer.GetString(StringTable.Get(1296087927));
-        this.cbLogToFile.Text = Localizer.GetString(StringTable.Get(1296087697));
-        this.cbLogToChat.Text = Localizer.GetString(StringTable.Get(1296087723));
-        this.gbLogging.Text = Localizer.GetString(StringTable.Get(1296083619));
-        this.cbLogInfo.Text = Localizer.GetString(StringTable.Get(1296083652));
-        this.cbLogError.Text = Localizer.GetString(StringTable.Get(1296083690));
-        this.cbLogWarning.Text = Localizer.GetString(StringTable.Get(1296083463));
-        this.cbLogDebug.Text = Localizer.GetString(StringTable.Get(1296083492));
-        this.gbDockRecall.Text = Localizer.GetString(StringTable.Get(1296083578));
-        this.cbPeriodicDockRecall.Text = Localizer.GetString(StringTable.Get(1296083555));
-        this.cbKeepIdenticalWindows.Text = Localizer.GetString(StringTable.Get(1296083328));
-        this.cbMinimalInitDockRecall.Text = Localizer.GetString(StringTable.Get(1296083362));
-        this.gbWindowsToIngore.Text = Localizer.GetString(StringTable.Get(1296083454));
-        this.gbWindowFilters.Text = Localizer.GetString(StringTable.Get(1296083226));
-        this.cbIgnoreWindowlessProcesses.Text = Localizer.GetString(StringTable.Get(1296083200));
-        this.cbVerifyWindowDistanceFromMonitor.Text = Localizer.GetString(StringTable.Get(1296083291));
-        this.cbIngoreGhostWindows.Text = Localizer.GetString(StringTable.Get(1296083314));
-        this.cbAutoIgnoreSystemWindows.Text = Localizer.GetString(StringTable.Get(1296083077));
-        this.gbInitDockRecall.Text = Localizer.GetString(StringTable.Get(1296083166));
-        this.cbEnableInitDockRecall.Text = Localizer.GetString(StringTable.Get(1296083199));
-        this.lblOptInitDockRecallDelay.Text = Localizer.GetString(StringTable.Get(1296082975));
-        this.gbMisc.Text = Localizer.GetString(StringTable.Get(1296082956));
-        this.cbDockLoadingErrorReport.Text = Localizer.GetString(StringTable.Get(1296083001));
-        this.getDockRecallFailureDiagnostics.Text = Localizer.GetString(StringTable.Get(1296083031));
-        this.groupBox1.Text = Localizer.GetString(StringTable.Get(1296083061));
-        this.cbSaveDockLayoutHotKeyEnabled.Text = Localizer.GetString(StringTable.Get(1296087443));
-        this.cbSaveDockLayoutHKAlt.Text = Localizer.GetString(StringTable.Get(1296087486));
-        this.cbSaveDockLayoutHKWin.Text = Localizer.GetString(StringTable.Get(1296087462));
-        this.cbSaveDockLayoutHKCtrl.Text = Localizer.GetString(StringTable.Get(1296087500));
-        this.cbSaveDockLayoutHKShift.Text = Localizer.GetString(StringTable.Get(1296087536));
-        this.groupBox2.Text = Localizer.GetString(StringTable.Get(1296078751));
+        this.Text = Localizer.GetString(StringTable.GetString(1296083813));
+        this.gbAppSettings.Text = Localizer.GetString(StringTable.GetString(1296083596));
+        this.cbStartWinWithCollectionLoaded.Text = Localizer.GetString(StringTable.GetString(1296087810));
+        this.cbLogToLocalWindow.Text = Localizer.GetString(StringTable.GetString(1296087901));
+        this.cbLogToEventViewer.Text = Localizer.GetString(StringTable.GetString(1296087927));
+        this.cbLogToFile.Text = Localizer.GetString(StringTable.GetString(1296087697));
+        this.cbLogToChat.Text = Localizer.GetString(StringTable.GetString(1296087723));
+        this.gbLogging.Text = Localizer.GetString(StringTable.GetString(1296083619));
+        this.cbLogInfo.Text = Localizer.GetString(StringTable.GetString(1296083652));
+        this.cbLogError.Text = Localizer.GetString(StringTable.GetString(1296083690));
+        this.cbLogWarning.Text = Localizer.GetString(StringTable.GetString(1296083463));
+        this.cbLogDebug.Text = Localizer.GetString(StringTable.GetString(1296083492));
+        this.gbDockRecall.Text = Localizer.GetString(StringTable.GetString(1296083578));
+        this.cbPeriodicDockRecall.Text = Localizer.GetString(StringTable.GetString(1296083555));
+        this.cbKeepIdenticalWindows.Text = Localizer.GetString(StringTable.GetString(1296083328));
+        this.cbMinimalInitDockRecall.Text = Localizer.GetString(StringTable.GetString(1296083362));
+        this.gbWindowsToIngore.Text = Localizer.GetString(StringTable.GetString(1296083454));
+        this.gbWindowFilters.Text = Localizer.GetString(StringTable.GetString(1296083226));
+        this.cbIgnoreWindowlessProcesses.Text = Localizer.GetString(StringTable.GetString(1296083200));
+        this.cbVerifyWindowDistanceFromMonitor.Text = Localizer.GetString(StringTable.GetString(1296083291));
+        this.cbIngoreGhostWindows.Text = Localizer.GetString(StringTable.GetString(1296083314));
+        this.cbAutoIgnoreSystemWindows.Text = Localizer.GetString(StringTable.GetString(1296083077));
+        this.gbInitDockRecall.Text = Localizer.GetString(StringTable.GetString(1296083166));
+        this.cbEnableInitDockRecall.Text = Localizer.GetString(StringTable.GetString(1296083199));
+        this.lblOptInitDockRecallDelay.Text = Localizer.GetString(StringTable.GetString(1296082975));
+        this.gbMisc.Text = Localizer.GetString(StringTable.GetString(1296082956));
+        this.cbDockLoadingErrorReport.Text = Localizer.GetString(StringTable.GetString(1296083001));
+        this.getDockRecallFailureDiagnostics.Text = Localizer.GetString(StringTable.GetString(1296083031));
+        this.groupBox1.Text = Localizer.GetString(StringTable.GetString(1296083061));
+        this.cbSaveDockLayoutHotKeyEnabled.Text = Localizer.GetString(StringTable.GetString(1296087443));
+        this.cbSaveDockLayoutHKAlt.Text = Localizer.GetString(StringTable.GetString(1296087486));
+        this.cbSaveDockLayoutHKWin.Text = Localizer.GetString(StringTable.GetString(1296087462));
+        this.cbSaveDockLayoutHKCtrl.Text = Localizer.GetString(StringTable.GetString(1296087500));
+        this.cbSaveDockLayoutHKShift.Text = Localizer.GetString(StringTable.GetString(1296087536));
+        this.groupBox2.Text = Localizer.GetString(StringTable.GetString(1296078751));
         // The recall group reuses the same string entries as the save group for its enabled
         // checkbox and modifier captions.
-        this.cbRecallDockLayoutHotKeyEnabled.Text = Localizer.GetString(StringTable.Get(1296087443));
-        this.cbRecallDockLayoutHKAlt.Text = Localizer.GetString(StringTable.Get(1296087486));
-        this.cbRecallDockLayoutHKWin.Text = Localizer.GetString(StringTable.Get(1296087462));
-        this.cbRecallDockLayoutHKCtrl.Text = Localizer.GetString(StringTable.Get(1296087500));
-        this.cbRecallDockLayoutHKShift.Text = Localizer.GetString(StringTable.Get(1296087536));
-        this.btnSave.Text = Localizer.GetString(StringTable.Get(1296087347));
-        this.btnCancel.Text = Localizer.GetString(StringTable.Get(1296087332));
+        this.cbRecallDockLayoutHotKeyEnabled.Text = Localizer.GetString(StringTable.GetString(1296087443));
+        this.cbRecallDockLayoutHKAlt.Text = Localizer.GetString(StringTable.GetString(1296087486));
+        this.cbRecallDockLayoutHKWin.Text = Localizer.GetString(StringTable.GetString(1296087462));
+        this.cbRecallDockLayoutHKCtrl.Text = Localizer.GetString(StringTable.GetString(1296087500));
+        this.cbRecallDockLayoutHKShift.Text = Localizer.GetString(StringTable.GetString(1296087536));
+        this.btnSave.Text = Localizer.GetString(StringTable.GetString(1296087347));
+        this.btnCancel.Text = Localizer.GetString(StringTable.GetString(1296087332));
     }
 
     /// <summary>
@@ -193,60 +193,60 @@ public sealed class OptionsForm : Form
     /// </summary>
     private void LoadValues()
     {
-        cbStartWinWithCollectionLoaded.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296081170)).GetBoolValue();
-        cbLogToLocalWindow.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296081353)).GetBoolValue();
-        cbLogToEventViewer.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296081244)).GetBoolValue();
-        cbLogToFile.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296081253)).GetBoolValue();
-        cbLogToChat.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296081070)).GetBoolValue();
-        cbLogInfo.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296081140)).GetBoolValue();
-        cbLogError.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296080918)).GetBoolValue();
-        cbLogWarning.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296087377)).GetBoolValue();
-        cbLogDebug.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296080944)).GetBoolValue();
-        cbPeriodicDockRecall.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296080962)).GetBoolValue();
-        cbKeepIdenticalWindows.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084891)).GetBoolValue();
-        cbEnableInitDockRecall.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084921)).GetBoolValue();
-        cbMinimalInitDockRecall.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084943)).GetBoolValue();
-        cbIgnoreWindowlessProcesses.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296087074)).GetBoolValue();
-        cbVerifyWindowDistanceFromMonitor.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296082829)).GetBoolValue();
-        cbIngoreGhostWindows.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296082848)).GetBoolValue();
-        cbAutoIgnoreSystemWindows.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296082927)).GetBoolValue();
-        tbIgnoredWinTitlesRegEx.Text = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296087161)).GetStringValue();
+        cbStartWinWithCollectionLoaded.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296081170)).GetBoolValue();
+        cbLogToLocalWindow.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296081353)).GetBoolValue();
+        cbLogToEventViewer.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296081244)).GetBoolValue();
+        cbLogToFile.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296081253)).GetBoolValue();
+        cbLogToChat.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296081070)).GetBoolValue();
+        cbLogInfo.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296081140)).GetBoolValue();
+        cbLogError.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296080918)).GetBoolValue();
+        cbLogWarning.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296087377)).GetBoolValue();
+        cbLogDebug.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296080944)).GetBoolValue();
+        cbPeriodicDockRecall.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296080962)).GetBoolValue();
+        cbKeepIdenticalWindows.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084891)).GetBoolValue();
+        cbEnableInitDockRecall.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084921)).GetBoolValue();
+        cbMinimalInitDockRecall.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084943)).GetBoolValue();
+        cbIgnoreWindowlessProcesses.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296087074)).GetBoolValue();
+        cbVerifyWindowDistanceFromMonitor.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082829)).GetBoolValue();
+        cbIngoreGhostWindows.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082848)).GetBoolValue();
+        cbAutoIgnoreSystemWindows.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082927)).GetBoolValue();
+        tbIgnoredWinTitlesRegEx.Text = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296087161)).GetStringValue();
         // NumericUpDown throws ArgumentOutOfRangeException when Value is set outside
         // Minimum..Maximum (5..120). A stored delay of 0 or 200, for example, would stop the form
         // from being built.
-        nudOptInitDockRecallDelay.Value = (decimal)AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296082668)).GetIntValue();
-        cbDockLoadingErrorReport.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084622)).GetBoolValue();
-        getDockRecallFailureDiagnostics.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084655)).GetBoolValue();
+        nudOptInitDockRecallDelay.Value = (decimal)AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082668)).GetIntValue();
+        cbDockLoadingErrorReport.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084622)).GetBoolValue();
+        getDockRecallFailureDiagnostics.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084655)).GetBoolValue();
 
         // An empty stored key leaves the list with no selection, which keeps SaveValues storing an
         // empty name again.
-        if (!string.IsNullOrEmpty(AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084724)).GetStringValue()))
+        if (!string.IsNullOrEmpty(AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084724)).GetStringValue()))
         {
             // Enum.Parse ignores case, and its result is turned back into the canonical enum name,
             // so a stored "f5" selects the item "F5". A stored name that is not a Keys member
             // makes Enum.Parse throw.
-            cmbSaveDockLayoutHotKey.SelectedItem = Enum.GetName(typeof(Keys), (Keys)Enum.Parse(typeof(Keys), AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084724)).GetStringValue(), true));
+            cmbSaveDockLayoutHotKey.SelectedItem = Enum.GetName(typeof(Keys), (Keys)Enum.Parse(typeof(Keys), AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084724)).GetStringValue(), true));
         }
         // This assignment can raise CheckedChanged, which toggles the enabled state of the
         // modifier controls. The constructor repeats that toggle afterwards in case the event did
         // not fire.
-        cbSaveDockLayoutHotKeyEnabled.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084688)).GetBoolValue();
-        cbSaveDockLayoutHKAlt.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084497)).GetBoolValue();
-        cbSaveDockLayoutHKWin.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084530)).GetBoolValue();
-        cbSaveDockLayoutHKCtrl.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084565)).GetBoolValue();
-        cbSaveDockLayoutHKShift.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084598)).GetBoolValue();
+        cbSaveDockLayoutHotKeyEnabled.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084688)).GetBoolValue();
+        cbSaveDockLayoutHKAlt.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084497)).GetBoolValue();
+        cbSaveDockLayoutHKWin.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084530)).GetBoolValue();
+        cbSaveDockLayoutHKCtrl.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084565)).GetBoolValue();
+        cbSaveDockLayoutHKShift.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084598)).GetBoolValue();
 
         // Same handling as the save hotkey: an empty stored name leaves the recall list
         // unselected.
-        if (!string.IsNullOrEmpty(AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084411)).GetStringValue()))
+        if (!string.IsNullOrEmpty(AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084411)).GetStringValue()))
         {
-            cmbRecallDockLayoutHotKey.SelectedItem = Enum.GetName(typeof(Keys), (Keys)Enum.Parse(typeof(Keys), AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084411)).GetStringValue(), true));
+            cmbRecallDockLayoutHotKey.SelectedItem = Enum.GetName(typeof(Keys), (Keys)Enum.Parse(typeof(Keys), AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084411)).GetStringValue(), true));
         }
-        cbRecallDockLayoutHotKeyEnabled.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084376)).GetBoolValue();
-        cbRecallDockLayoutHKAlt.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084440)).GetBoolValue();
-        cbRecallDockLayoutHKWin.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084472)).GetBoolValue();
-        cbRecallDockLayoutHKCtrl.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084250)).GetBoolValue();
-        cbRecallDockLayoutHKShift.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084282)).GetBoolValue();
+        cbRecallDockLayoutHotKeyEnabled.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084376)).GetBoolValue();
+        cbRecallDockLayoutHKAlt.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084440)).GetBoolValue();
+        cbRecallDockLayoutHKWin.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084472)).GetBoolValue();
+        cbRecallDockLayoutHKCtrl.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084250)).GetBoolValue();
+        cbRecallDockLayoutHKShift.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084282)).GetBoolValue();
     }
 
     /// <summary>
@@ -255,47 +255,47 @@ public sealed class OptionsForm : Form
     /// </summary>
     private void SaveValues()
     {
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296081170)).SetValue(cbStartWinWithCollectionLoaded.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296081353)).SetValue(cbLogToLocalWindow.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296081244)).SetValue(cbLogToEventViewer.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296081253)).SetValue(cbLogToFile.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296081070)).SetValue(cbLogToChat.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296081140)).SetValue(cbLogInfo.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296080918)).SetValue(cbLogError.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296087377)).SetValue(cbLogWarning.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296080944)).SetValue(cbLogDebug.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296080962)).SetValue(cbPeriodicDockRecall.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084891)).SetValue(cbKeepIdenticalWindows.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084921)).SetValue(cbEnableInitDockRecall.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084943)).SetValue(cbMinimalInitDockRecall.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296087074)).SetValue(cbIgnoreWindowlessProcesses.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296082829)).SetValue(cbVerifyWindowDistanceFromMonitor.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296082848)).SetValue(cbIngoreGhostWindows.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296082927)).SetValue(cbAutoIgnoreSystemWindows.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296081170)).SetValue(cbStartWinWithCollectionLoaded.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296081353)).SetValue(cbLogToLocalWindow.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296081244)).SetValue(cbLogToEventViewer.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296081253)).SetValue(cbLogToFile.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296081070)).SetValue(cbLogToChat.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296081140)).SetValue(cbLogInfo.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296080918)).SetValue(cbLogError.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296087377)).SetValue(cbLogWarning.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296080944)).SetValue(cbLogDebug.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296080962)).SetValue(cbPeriodicDockRecall.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084891)).SetValue(cbKeepIdenticalWindows.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084921)).SetValue(cbEnableInitDockRecall.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084943)).SetValue(cbMinimalInitDockRecall.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296087074)).SetValue(cbIgnoreWindowlessProcesses.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082829)).SetValue(cbVerifyWindowDistanceFromMonitor.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082848)).SetValue(cbIngoreGhostWindows.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082927)).SetValue(cbAutoIgnoreSystemWindows.Checked);
         // The regex text is trimmed before storing, so leading or trailing spaces typed by the
         // user never become part of the pattern.
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296087161)).SetValue(tbIgnoredWinTitlesRegEx.Text.Trim());
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296087161)).SetValue(tbIgnoredWinTitlesRegEx.Text.Trim());
         // decimal.ToInt32 drops any fraction. The control uses whole steps by default, so a value
         // such as 20 is stored as 20.
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296082668)).SetValue(decimal.ToInt32(nudOptInitDockRecallDelay.Value));
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084622)).SetValue(cbDockLoadingErrorReport.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084655)).SetValue(getDockRecallFailureDiagnostics.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082668)).SetValue(decimal.ToInt32(nudOptInitDockRecallDelay.Value));
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084622)).SetValue(cbDockLoadingErrorReport.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084655)).SetValue(getDockRecallFailureDiagnostics.Checked);
 
         // Text of a DropDownList is either one of the enum names added in the constructor or empty
         // when nothing is selected.
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084724)).SetValue(cmbSaveDockLayoutHotKey.Text);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084688)).SetValue(cbSaveDockLayoutHotKeyEnabled.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084497)).SetValue(cbSaveDockLayoutHKAlt.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084530)).SetValue(cbSaveDockLayoutHKWin.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084565)).SetValue(cbSaveDockLayoutHKCtrl.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084598)).SetValue(cbSaveDockLayoutHKShift.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084724)).SetValue(cmbSaveDockLayoutHotKey.Text);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084688)).SetValue(cbSaveDockLayoutHotKeyEnabled.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084497)).SetValue(cbSaveDockLayoutHKAlt.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084530)).SetValue(cbSaveDockLayoutHKWin.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084565)).SetValue(cbSaveDockLayoutHKCtrl.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084598)).SetValue(cbSaveDockLayoutHKShift.Checked);
 
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084411)).SetValue(cmbRecallDockLayoutHotKey.Text);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084376)).SetValue(cbRecallDockLayoutHotKeyEnabled.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084440)).SetValue(cbRecallDockLayoutHKAlt.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084472)).SetValue(cbRecallDockLayoutHKWin.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084250)).SetValue(cbRecallDockLayoutHKCtrl.Checked);
-        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.Get(1296084282)).SetValue(cbRecallDockLayoutHKShift.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084411)).SetValue(cmbRecallDockLayoutHotKey.Text);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084376)).SetValue(cbRecallDockLayoutHotKeyEnabled.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084440)).SetValue(cbRecallDockLayoutHKAlt.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084472)).SetValue(cbRecallDockLayoutHKWin.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084250)).SetValue(cbRecallDockLayoutHKCtrl.Checked);
+        AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084282)).SetValue(cbRecallDockLayoutHKShift.Checked);
     }
 
     /// <summary>
@@ -343,8 +343,8 @@ public sealed class OptionsForm : Form
         if (cbSaveDockLayoutHKAlt.Checked && string.IsNullOrEmpty(cmbSaveDockLayoutHotKey.Text))
         {
             MessageBox.Show(this,
-            Localizer.GetString(StringTable.Get(1296082765)),
-            Localizer.GetString(StringTable.Get(1296082729)),
+            Localizer.GetString(StringTable.GetString(1296082765)),
+            Localizer.GetString(StringTable.GetString(1296082729)),
             MessageBoxButtons.OK,
             MessageBoxIcon.Warning);
             return false;
@@ -352,8 +352,8 @@ public sealed class OptionsForm : Form
         if (cbRecallDockLayoutHKAlt.Checked && string.IsNullOrEmpty(cmbRecallDockLayoutHotKey.Text))
         {
             MessageBox.Show(this,
-            Localizer.GetString(StringTable.Get(1296082765)),
-            Localizer.GetString(StringTable.Get(1296082729)),
+            Localizer.GetString(StringTable.GetString(1296082765)),
+            Localizer.GetString(StringTable.GetString(1296082729)),
             MessageBoxButtons.OK,
             MessageBoxIcon.Warning);
             return false;
@@ -380,8 +380,8 @@ public sealed class OptionsForm : Form
                 if (!AppHost.GetHotKeysHandler().IsSaveDockLayoutHotKeyValid(hk))
                 {
                     MessageBox.Show(this,
-                    Localizer.GetString(StringTable.Get(1296082614)),
-                    Localizer.GetString(StringTable.Get(1296082729)),
+                    Localizer.GetString(StringTable.GetString(1296082614)),
+                    Localizer.GetString(StringTable.GetString(1296082729)),
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
                     return false;
@@ -401,8 +401,8 @@ public sealed class OptionsForm : Form
                     if (!AppHost.GetHotKeysHandler().SetSaveDockLayoutHotKey(hk, (Control)AppHost.GetMainWindow()))
                     {
                         MessageBox.Show(this,
-                        Localizer.GetString(StringTable.Get(1296078728)),
-                        Localizer.GetString(StringTable.Get(1296082729)),
+                        Localizer.GetString(StringTable.GetString(1296078728)),
+                        Localizer.GetString(StringTable.GetString(1296082729)),
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Warning);
                         return false;
@@ -448,8 +448,8 @@ public sealed class OptionsForm : Form
                 if (!AppHost.GetHotKeysHandler().IsRecallDockLayoutHotKeyValid(hk))
                 {
                     MessageBox.Show(this,
-                    Localizer.GetString(StringTable.Get(1296082614)),
-                    Localizer.GetString(StringTable.Get(1296082729)),
+                    Localizer.GetString(StringTable.GetString(1296082614)),
+                    Localizer.GetString(StringTable.GetString(1296082729)),
                     MessageBoxButtons.OK,
                     MessageBoxIcon.Warning);
                     return false;
@@ -466,8 +466,8 @@ public sealed class OptionsForm : Form
                     if (!AppHost.GetHotKeysHandler().SetRecallDockLayoutHotKey(hk, (Control)AppHost.GetMainWindow()))
                     {
                         MessageBox.Show(this,
-                        Localizer.GetString(StringTable.Get(1296078728)),
-                        Localizer.GetString(StringTable.Get(1296082729)),
+                        Localizer.GetString(StringTable.GetString(1296078728)),
+                        Localizer.GetString(StringTable.GetString(1296082729)),
                         MessageBoxButtons.OK,
                         MessageBoxIcon.Warning);
                         return false;
@@ -624,60 +624,60 @@ public sealed class OptionsForm : Form
         this.gbAppSettings.Controls.Add(this.cbLogToChat);
         this.gbAppSettings.Controls.Add(this.cbLogToLocalWindow);
         this.gbAppSettings.Location = new System.Drawing.Point(12, 237);
-        this.gbAppSettings.Name = StringTable.Get(1296085939);
+        this.gbAppSettings.Name = StringTable.GetString(1296085939);
         this.gbAppSettings.Size = new System.Drawing.Size(250, 136);
         this.gbAppSettings.TabIndex = 5;
         this.gbAppSettings.TabStop = false;
-        this.gbAppSettings.Text = StringTable.Get(1296078759);
+        this.gbAppSettings.Text = StringTable.GetString(1296078759);
         // 
         // cbStartWinWithCollectionLoaded
         // 
         this.cbStartWinWithCollectionLoaded.AutoSize = true;
         this.cbStartWinWithCollectionLoaded.Location = new System.Drawing.Point(9, 19);
-        this.cbStartWinWithCollectionLoaded.Name = StringTable.Get(1296085794);
+        this.cbStartWinWithCollectionLoaded.Name = StringTable.GetString(1296085794);
         this.cbStartWinWithCollectionLoaded.Size = new System.Drawing.Size(152, 17);
         this.cbStartWinWithCollectionLoaded.TabIndex = 0;
-        this.cbStartWinWithCollectionLoaded.Text = StringTable.Get(1296085885);
+        this.cbStartWinWithCollectionLoaded.Text = StringTable.GetString(1296085885);
         this.cbStartWinWithCollectionLoaded.UseVisualStyleBackColor = true;
         // 
         // cbLogToFile
         // 
         this.cbLogToFile.AutoSize = true;
         this.cbLogToFile.Location = new System.Drawing.Point(9, 65);
-        this.cbLogToFile.Name = StringTable.Get(1296085582);
+        this.cbLogToFile.Name = StringTable.GetString(1296085582);
         this.cbLogToFile.Size = new System.Drawing.Size(156, 17);
         this.cbLogToFile.TabIndex = 2;
-        this.cbLogToFile.Text = StringTable.Get(1296085608);
+        this.cbLogToFile.Text = StringTable.GetString(1296085608);
         this.cbLogToFile.UseVisualStyleBackColor = true;
         // 
         // cbLogToEventViewer
         // 
         this.cbLogToEventViewer.AutoSize = true;
         this.cbLogToEventViewer.Location = new System.Drawing.Point(9, 42);
-        this.cbLogToEventViewer.Name = StringTable.Get(1296085524);
+        this.cbLogToEventViewer.Name = StringTable.GetString(1296085524);
         this.cbLogToEventViewer.Size = new System.Drawing.Size(153, 17);
         this.cbLogToEventViewer.TabIndex = 1;
-        this.cbLogToEventViewer.Text = StringTable.Get(1296085550);
+        this.cbLogToEventViewer.Text = StringTable.GetString(1296085550);
         this.cbLogToEventViewer.UseVisualStyleBackColor = true;
         // 
         // cbLogToChat
         // 
         this.cbLogToChat.AutoSize = true;
         this.cbLogToChat.Location = new System.Drawing.Point(9, 111);
-        this.cbLogToChat.Name = StringTable.Get(1296085999);
+        this.cbLogToChat.Name = StringTable.GetString(1296085999);
         this.cbLogToChat.Size = new System.Drawing.Size(161, 17);
         this.cbLogToChat.TabIndex = 4;
-        this.cbLogToChat.Text = StringTable.Get(1296085766);
+        this.cbLogToChat.Text = StringTable.GetString(1296085766);
         this.cbLogToChat.UseVisualStyleBackColor = true;
         // 
         // cbLogToLocalWindow
         // 
         this.cbLogToLocalWindow.AutoSize = true;
         this.cbLogToLocalWindow.Location = new System.Drawing.Point(9, 88);
-        this.cbLogToLocalWindow.Name = StringTable.Get(1296085661);
+        this.cbLogToLocalWindow.Name = StringTable.GetString(1296085661);
         this.cbLogToLocalWindow.Size = new System.Drawing.Size(145, 17);
         this.cbLogToLocalWindow.TabIndex = 3;
-        this.cbLogToLocalWindow.Text = StringTable.Get(1296085687);
+        this.cbLogToLocalWindow.Text = StringTable.GetString(1296085687);
         this.cbLogToLocalWindow.UseVisualStyleBackColor = true;
         // 
         // gbLogging
@@ -689,50 +689,50 @@ public sealed class OptionsForm : Form
         this.gbLogging.Controls.Add(this.cbLogWarning);
         this.gbLogging.Controls.Add(this.cbLogError);
         this.gbLogging.Location = new System.Drawing.Point(268, 237);
-        this.gbLogging.Name = StringTable.Get(1296078784);
+        this.gbLogging.Name = StringTable.GetString(1296078784);
         this.gbLogging.Size = new System.Drawing.Size(239, 136);
         this.gbLogging.TabIndex = 6;
         this.gbLogging.TabStop = false;
-        this.gbLogging.Text = StringTable.Get(1296078622);
+        this.gbLogging.Text = StringTable.GetString(1296078622);
         // 
         // cbLogDebug
         // 
         this.cbLogDebug.AutoSize = true;
         this.cbLogDebug.Location = new System.Drawing.Point(9, 88);
-        this.cbLogDebug.Name = StringTable.Get(1296078602);
+        this.cbLogDebug.Name = StringTable.GetString(1296078602);
         this.cbLogDebug.Size = new System.Drawing.Size(207, 17);
         this.cbLogDebug.TabIndex = 3;
-        this.cbLogDebug.Text = StringTable.Get(1296078624);
+        this.cbLogDebug.Text = StringTable.GetString(1296078624);
         this.cbLogDebug.UseVisualStyleBackColor = true;
         // 
         // cbLogInfo
         // 
         this.cbLogInfo.AutoSize = true;
         this.cbLogInfo.Location = new System.Drawing.Point(9, 19);
-        this.cbLogInfo.Name = StringTable.Get(1296078707);
+        this.cbLogInfo.Name = StringTable.GetString(1296078707);
         this.cbLogInfo.Size = new System.Drawing.Size(199, 17);
         this.cbLogInfo.TabIndex = 0;
-        this.cbLogInfo.Text = StringTable.Get(1296078489);
+        this.cbLogInfo.Text = StringTable.GetString(1296078489);
         this.cbLogInfo.UseVisualStyleBackColor = true;
         // 
         // cbLogWarning
         // 
         this.cbLogWarning.AutoSize = true;
         this.cbLogWarning.Location = new System.Drawing.Point(9, 65);
-        this.cbLogWarning.Name = StringTable.Get(1296078509);
+        this.cbLogWarning.Name = StringTable.GetString(1296078509);
         this.cbLogWarning.Size = new System.Drawing.Size(157, 17);
         this.cbLogWarning.TabIndex = 2;
-        this.cbLogWarning.Text = StringTable.Get(1296078538);
+        this.cbLogWarning.Text = StringTable.GetString(1296078538);
         this.cbLogWarning.UseVisualStyleBackColor = true;
         // 
         // cbLogError
         // 
         this.cbLogError.AutoSize = true;
         this.cbLogError.Location = new System.Drawing.Point(9, 42);
-        this.cbLogError.Name = StringTable.Get(1296078569);
+        this.cbLogError.Name = StringTable.GetString(1296078569);
         this.cbLogError.Size = new System.Drawing.Size(149, 17);
         this.cbLogError.TabIndex = 1;
-        this.cbLogError.Text = StringTable.Get(1296078342);
+        this.cbLogError.Text = StringTable.GetString(1296078342);
         this.cbLogError.UseVisualStyleBackColor = true;
         // 
         // gbDockRecall
@@ -743,40 +743,40 @@ public sealed class OptionsForm : Form
         this.gbDockRecall.Controls.Add(this.cbKeepIdenticalWindows);
         this.gbDockRecall.Controls.Add(this.cbPeriodicDockRecall);
         this.gbDockRecall.Location = new System.Drawing.Point(268, 119);
-        this.gbDockRecall.Name = StringTable.Get(1296078373);
+        this.gbDockRecall.Name = StringTable.GetString(1296078373);
         this.gbDockRecall.Size = new System.Drawing.Size(239, 112);
         this.gbDockRecall.TabIndex = 3;
         this.gbDockRecall.TabStop = false;
-        this.gbDockRecall.Text = StringTable.Get(1296078411);
+        this.gbDockRecall.Text = StringTable.GetString(1296078411);
         // 
         // cbMinimalInitDockRecall
         // 
         this.cbMinimalInitDockRecall.AutoSize = true;
         this.cbMinimalInitDockRecall.Location = new System.Drawing.Point(9, 65);
-        this.cbMinimalInitDockRecall.Name = StringTable.Get(1296078447);
+        this.cbMinimalInitDockRecall.Name = StringTable.GetString(1296078447);
         this.cbMinimalInitDockRecall.Size = new System.Drawing.Size(191, 17);
         this.cbMinimalInitDockRecall.TabIndex = 2;
-        this.cbMinimalInitDockRecall.Text = StringTable.Get(1296078228);
+        this.cbMinimalInitDockRecall.Text = StringTable.GetString(1296078228);
         this.cbMinimalInitDockRecall.UseVisualStyleBackColor = true;
         // 
         // cbKeepIdenticalWindows
         // 
         this.cbKeepIdenticalWindows.AutoSize = true;
         this.cbKeepIdenticalWindows.Location = new System.Drawing.Point(9, 42);
-        this.cbKeepIdenticalWindows.Name = StringTable.Get(1296078251);
+        this.cbKeepIdenticalWindows.Name = StringTable.GetString(1296078251);
         this.cbKeepIdenticalWindows.Size = new System.Drawing.Size(173, 17);
         this.cbKeepIdenticalWindows.TabIndex = 1;
-        this.cbKeepIdenticalWindows.Text = StringTable.Get(1296078285);
+        this.cbKeepIdenticalWindows.Text = StringTable.GetString(1296078285);
         this.cbKeepIdenticalWindows.UseVisualStyleBackColor = true;
         // 
         // cbPeriodicDockRecall
         // 
         this.cbPeriodicDockRecall.AutoSize = true;
         this.cbPeriodicDockRecall.Location = new System.Drawing.Point(9, 19);
-        this.cbPeriodicDockRecall.Name = StringTable.Get(1296078311);
+        this.cbPeriodicDockRecall.Name = StringTable.GetString(1296078311);
         this.cbPeriodicDockRecall.Size = new System.Drawing.Size(189, 17);
         this.cbPeriodicDockRecall.TabIndex = 0;
-        this.cbPeriodicDockRecall.Text = StringTable.Get(1296078084);
+        this.cbPeriodicDockRecall.Text = StringTable.GetString(1296078084);
         this.cbPeriodicDockRecall.UseVisualStyleBackColor = true;
         // 
         // btnCancel
@@ -786,20 +786,20 @@ public sealed class OptionsForm : Form
         // closes the dialog without running SaveData.
         this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
         this.btnCancel.Location = new System.Drawing.Point(263, 534);
-        this.btnCancel.Name = StringTable.Get(1296085416);
+        this.btnCancel.Name = StringTable.GetString(1296085416);
         this.btnCancel.Size = new System.Drawing.Size(85, 24);
         this.btnCancel.TabIndex = 0;
-        this.btnCancel.Text = StringTable.Get(1296085461);
+        this.btnCancel.Text = StringTable.GetString(1296085461);
         this.btnCancel.UseVisualStyleBackColor = true;
         // 
         // btnSave
         // 
         this.btnSave.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
         this.btnSave.Location = new System.Drawing.Point(172, 534);
-        this.btnSave.Name = StringTable.Get(1296088860);
+        this.btnSave.Name = StringTable.GetString(1296088860);
         this.btnSave.Size = new System.Drawing.Size(85, 24);
         this.btnSave.TabIndex = 10;
-        this.btnSave.Text = StringTable.Get(1296088845);
+        this.btnSave.Text = StringTable.GetString(1296088845);
         this.btnSave.UseVisualStyleBackColor = true;
         // Only the Save button is wired to SaveData. Cancel has no click handler.
         this.btnSave.Click += new System.EventHandler(this.SaveData);
@@ -811,50 +811,50 @@ public sealed class OptionsForm : Form
         this.gbWindowFilters.Controls.Add(this.cbVerifyWindowDistanceFromMonitor);
         this.gbWindowFilters.Controls.Add(this.cbIgnoreWindowlessProcesses);
         this.gbWindowFilters.Location = new System.Drawing.Point(12, 119);
-        this.gbWindowFilters.Name = StringTable.Get(1296078170);
+        this.gbWindowFilters.Name = StringTable.GetString(1296078170);
         this.gbWindowFilters.Size = new System.Drawing.Size(250, 112);
         this.gbWindowFilters.TabIndex = 2;
         this.gbWindowFilters.TabStop = false;
-        this.gbWindowFilters.Text = StringTable.Get(1296078205);
+        this.gbWindowFilters.Text = StringTable.GetString(1296078205);
         // 
         // cbAutoIgnoreSystemWindows
         // 
         this.cbAutoIgnoreSystemWindows.AutoSize = true;
         this.cbAutoIgnoreSystemWindows.Location = new System.Drawing.Point(9, 65);
-        this.cbAutoIgnoreSystemWindows.Name = StringTable.Get(1296077981);
+        this.cbAutoIgnoreSystemWindows.Name = StringTable.GetString(1296077981);
         this.cbAutoIgnoreSystemWindows.Size = new System.Drawing.Size(179, 17);
         this.cbAutoIgnoreSystemWindows.TabIndex = 3;
-        this.cbAutoIgnoreSystemWindows.Text = StringTable.Get(1296078006);
+        this.cbAutoIgnoreSystemWindows.Text = StringTable.GetString(1296078006);
         this.cbAutoIgnoreSystemWindows.UseVisualStyleBackColor = true;
         // 
         // cbIngoreGhostWindows
         // 
         this.cbIngoreGhostWindows.AutoSize = true;
         this.cbIngoreGhostWindows.Location = new System.Drawing.Point(9, 42);
-        this.cbIngoreGhostWindows.Name = StringTable.Get(1296078032);
+        this.cbIngoreGhostWindows.Name = StringTable.GetString(1296078032);
         this.cbIngoreGhostWindows.Size = new System.Drawing.Size(208, 17);
         this.cbIngoreGhostWindows.TabIndex = 1;
-        this.cbIngoreGhostWindows.Text = StringTable.Get(1296078051);
+        this.cbIngoreGhostWindows.Text = StringTable.GetString(1296078051);
         this.cbIngoreGhostWindows.UseVisualStyleBackColor = true;
         // 
         // cbVerifyWindowDistanceFromMonitor
         // 
         this.cbVerifyWindowDistanceFromMonitor.AutoSize = true;
         this.cbVerifyWindowDistanceFromMonitor.Location = new System.Drawing.Point(9, 19);
-        this.cbVerifyWindowDistanceFromMonitor.Name = StringTable.Get(1296077878);
+        this.cbVerifyWindowDistanceFromMonitor.Name = StringTable.GetString(1296077878);
         this.cbVerifyWindowDistanceFromMonitor.Size = new System.Drawing.Size(192, 17);
         this.cbVerifyWindowDistanceFromMonitor.TabIndex = 0;
-        this.cbVerifyWindowDistanceFromMonitor.Text = StringTable.Get(1296077901);
+        this.cbVerifyWindowDistanceFromMonitor.Text = StringTable.GetString(1296077901);
         this.cbVerifyWindowDistanceFromMonitor.UseVisualStyleBackColor = true;
         // 
         // cbIgnoreWindowlessProcesses
         // 
         this.cbIgnoreWindowlessProcesses.AutoSize = true;
         this.cbIgnoreWindowlessProcesses.Location = new System.Drawing.Point(9, 88);
-        this.cbIgnoreWindowlessProcesses.Name = StringTable.Get(1296077925);
+        this.cbIgnoreWindowlessProcesses.Name = StringTable.GetString(1296077925);
         this.cbIgnoreWindowlessProcesses.Size = new System.Drawing.Size(154, 17);
         this.cbIgnoreWindowlessProcesses.TabIndex = 2;
-        this.cbIgnoreWindowlessProcesses.Text = StringTable.Get(1296077696);
+        this.cbIgnoreWindowlessProcesses.Text = StringTable.GetString(1296077696);
         this.cbIgnoreWindowlessProcesses.UseVisualStyleBackColor = true;
         // 
         // tbIgnoredWinTitlesRegEx
@@ -862,7 +862,7 @@ public sealed class OptionsForm : Form
         this.tbIgnoredWinTitlesRegEx.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
         | System.Windows.Forms.AnchorStyles.Right)));
         this.tbIgnoredWinTitlesRegEx.Location = new System.Drawing.Point(6, 19);
-        this.tbIgnoredWinTitlesRegEx.Name = StringTable.Get(1296077728);
+        this.tbIgnoredWinTitlesRegEx.Name = StringTable.GetString(1296077728);
         this.tbIgnoredWinTitlesRegEx.Size = new System.Drawing.Size(483, 20);
         this.tbIgnoredWinTitlesRegEx.TabIndex = 0;
         // 
@@ -872,11 +872,11 @@ public sealed class OptionsForm : Form
         | System.Windows.Forms.AnchorStyles.Right)));
         this.gbWindowsToIngore.Controls.Add(this.tbIgnoredWinTitlesRegEx);
         this.gbWindowsToIngore.Location = new System.Drawing.Point(12, 63);
-        this.gbWindowsToIngore.Name = StringTable.Get(1296077815);
+        this.gbWindowsToIngore.Name = StringTable.GetString(1296077815);
         this.gbWindowsToIngore.Size = new System.Drawing.Size(495, 50);
         this.gbWindowsToIngore.TabIndex = 1;
         this.gbWindowsToIngore.TabStop = false;
-        this.gbWindowsToIngore.Text = StringTable.Get(1296077584);
+        this.gbWindowsToIngore.Text = StringTable.GetString(1296077584);
         // 
         // gbInitDockRecall
         // 
@@ -886,20 +886,20 @@ public sealed class OptionsForm : Form
         this.gbInitDockRecall.Controls.Add(this.nudOptInitDockRecallDelay);
         this.gbInitDockRecall.Controls.Add(this.cbEnableInitDockRecall);
         this.gbInitDockRecall.Location = new System.Drawing.Point(12, 12);
-        this.gbInitDockRecall.Name = StringTable.Get(1296077613);
+        this.gbInitDockRecall.Name = StringTable.GetString(1296077613);
         this.gbInitDockRecall.Size = new System.Drawing.Size(495, 45);
         this.gbInitDockRecall.TabIndex = 0;
         this.gbInitDockRecall.TabStop = false;
-        this.gbInitDockRecall.Text = StringTable.Get(1296077649);
+        this.gbInitDockRecall.Text = StringTable.GetString(1296077649);
         // 
         // lblOptInitDockRecallDelay
         // 
         this.lblOptInitDockRecallDelay.AutoSize = true;
         this.lblOptInitDockRecallDelay.Location = new System.Drawing.Point(425, 20);
-        this.lblOptInitDockRecallDelay.Name = StringTable.Get(1296077685);
+        this.lblOptInitDockRecallDelay.Name = StringTable.GetString(1296077685);
         this.lblOptInitDockRecallDelay.Size = new System.Drawing.Size(47, 13);
         this.lblOptInitDockRecallDelay.TabIndex = 2;
-        this.lblOptInitDockRecallDelay.Text = StringTable.Get(1296077666);
+        this.lblOptInitDockRecallDelay.Text = StringTable.GetString(1296077666);
         // 
         // nudOptInitDockRecallDelay
         // 
@@ -916,7 +916,7 @@ public sealed class OptionsForm : Form
         0,
         0,
         0});
-        this.nudOptInitDockRecallDelay.Name = StringTable.Get(1296077460);
+        this.nudOptInitDockRecallDelay.Name = StringTable.GetString(1296077460);
         this.nudOptInitDockRecallDelay.Size = new System.Drawing.Size(52, 20);
         this.nudOptInitDockRecallDelay.TabIndex = 1;
         this.nudOptInitDockRecallDelay.Value = new decimal(new int[] {
@@ -929,60 +929,60 @@ public sealed class OptionsForm : Form
         // 
         this.cbEnableInitDockRecall.AutoSize = true;
         this.cbEnableInitDockRecall.Location = new System.Drawing.Point(9, 19);
-        this.cbEnableInitDockRecall.Name = StringTable.Get(1296077490);
+        this.cbEnableInitDockRecall.Name = StringTable.GetString(1296077490);
         this.cbEnableInitDockRecall.Size = new System.Drawing.Size(323, 17);
         this.cbEnableInitDockRecall.TabIndex = 0;
-        this.cbEnableInitDockRecall.Text = StringTable.Get(1296077522);
+        this.cbEnableInitDockRecall.Text = StringTable.GetString(1296077522);
         this.cbEnableInitDockRecall.UseVisualStyleBackColor = true;
         // 
         // cbSaveDockLayoutHKAlt
         // 
         this.cbSaveDockLayoutHKAlt.AutoSize = true;
         this.cbSaveDockLayoutHKAlt.Location = new System.Drawing.Point(9, 46);
-        this.cbSaveDockLayoutHKAlt.Name = StringTable.Get(1296077322);
+        this.cbSaveDockLayoutHKAlt.Name = StringTable.GetString(1296077322);
         this.cbSaveDockLayoutHKAlt.Size = new System.Drawing.Size(45, 17);
         this.cbSaveDockLayoutHKAlt.TabIndex = 2;
-        this.cbSaveDockLayoutHKAlt.Text = StringTable.Get(1296088623);
+        this.cbSaveDockLayoutHKAlt.Text = StringTable.GetString(1296088623);
         this.cbSaveDockLayoutHKAlt.UseVisualStyleBackColor = true;
         // 
         // cbSaveDockLayoutHKWin
         // 
         this.cbSaveDockLayoutHKWin.AutoSize = true;
         this.cbSaveDockLayoutHKWin.Location = new System.Drawing.Point(65, 46);
-        this.cbSaveDockLayoutHKWin.Name = StringTable.Get(1296077358);
+        this.cbSaveDockLayoutHKWin.Name = StringTable.GetString(1296077358);
         this.cbSaveDockLayoutHKWin.Size = new System.Drawing.Size(47, 17);
         this.cbSaveDockLayoutHKWin.TabIndex = 3;
-        this.cbSaveDockLayoutHKWin.Text = StringTable.Get(1296088808);
+        this.cbSaveDockLayoutHKWin.Text = StringTable.GetString(1296088808);
         this.cbSaveDockLayoutHKWin.UseVisualStyleBackColor = true;
         // 
         // cbSaveDockLayoutHKCtrl
         // 
         this.cbSaveDockLayoutHKCtrl.AutoSize = true;
         this.cbSaveDockLayoutHKCtrl.Location = new System.Drawing.Point(123, 46);
-        this.cbSaveDockLayoutHKCtrl.Name = StringTable.Get(1296077392);
+        this.cbSaveDockLayoutHKCtrl.Name = StringTable.GetString(1296077392);
         this.cbSaveDockLayoutHKCtrl.Size = new System.Drawing.Size(59, 17);
         this.cbSaveDockLayoutHKCtrl.TabIndex = 4;
-        this.cbSaveDockLayoutHKCtrl.Text = StringTable.Get(1296088673);
+        this.cbSaveDockLayoutHKCtrl.Text = StringTable.GetString(1296088673);
         this.cbSaveDockLayoutHKCtrl.UseVisualStyleBackColor = true;
         // 
         // cbSaveDockLayoutHKShift
         // 
         this.cbSaveDockLayoutHKShift.AutoSize = true;
         this.cbSaveDockLayoutHKShift.Location = new System.Drawing.Point(193, 46);
-        this.cbSaveDockLayoutHKShift.Name = StringTable.Get(1296077424);
+        this.cbSaveDockLayoutHKShift.Name = StringTable.GetString(1296077424);
         this.cbSaveDockLayoutHKShift.Size = new System.Drawing.Size(38, 17);
         this.cbSaveDockLayoutHKShift.TabIndex = 5;
-        this.cbSaveDockLayoutHKShift.Text = StringTable.Get(1296088507);
+        this.cbSaveDockLayoutHKShift.Text = StringTable.GetString(1296088507);
         this.cbSaveDockLayoutHKShift.UseVisualStyleBackColor = true;
         // 
         // cbSaveDockLayoutHotKeyEnabled
         // 
         this.cbSaveDockLayoutHotKeyEnabled.AutoSize = true;
         this.cbSaveDockLayoutHotKeyEnabled.Location = new System.Drawing.Point(9, 21);
-        this.cbSaveDockLayoutHotKeyEnabled.Name = StringTable.Get(1296077204);
+        this.cbSaveDockLayoutHotKeyEnabled.Name = StringTable.GetString(1296077204);
         this.cbSaveDockLayoutHotKeyEnabled.Size = new System.Drawing.Size(59, 17);
         this.cbSaveDockLayoutHotKeyEnabled.TabIndex = 0;
-        this.cbSaveDockLayoutHotKeyEnabled.Text = StringTable.Get(1296088650);
+        this.cbSaveDockLayoutHotKeyEnabled.Text = StringTable.GetString(1296088650);
         this.cbSaveDockLayoutHotKeyEnabled.UseVisualStyleBackColor = true;
         // Toggling this checkbox re-runs AppSettingsValueChangedEvent, which refreshes both hotkey
         // groups, not only this one.
@@ -993,7 +993,7 @@ public sealed class OptionsForm : Form
         this.cmbSaveDockLayoutHotKey.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this.cmbSaveDockLayoutHotKey.FormattingEnabled = true;
         this.cmbSaveDockLayoutHotKey.Location = new System.Drawing.Point(105, 19);
-        this.cmbSaveDockLayoutHotKey.Name = StringTable.Get(1296077237);
+        this.cmbSaveDockLayoutHotKey.Name = StringTable.GetString(1296077237);
         this.cmbSaveDockLayoutHotKey.Size = new System.Drawing.Size(121, 21);
         this.cmbSaveDockLayoutHotKey.TabIndex = 1;
         // 
@@ -1006,11 +1006,11 @@ public sealed class OptionsForm : Form
         this.groupBox1.Controls.Add(this.cbSaveDockLayoutHKCtrl);
         this.groupBox1.Controls.Add(this.cbSaveDockLayoutHKShift);
         this.groupBox1.Location = new System.Drawing.Point(12, 379);
-        this.groupBox1.Name = StringTable.Get(1296077279);
+        this.groupBox1.Name = StringTable.GetString(1296077279);
         this.groupBox1.Size = new System.Drawing.Size(250, 69);
         this.groupBox1.TabIndex = 7;
         this.groupBox1.TabStop = false;
-        this.groupBox1.Text = StringTable.Get(1296077254);
+        this.groupBox1.Text = StringTable.GetString(1296077254);
         // 
         // groupBox2
         // 
@@ -1023,20 +1023,20 @@ public sealed class OptionsForm : Form
         this.groupBox2.Controls.Add(this.cbRecallDockLayoutHKCtrl);
         this.groupBox2.Controls.Add(this.cbRecallDockLayoutHKShift);
         this.groupBox2.Location = new System.Drawing.Point(268, 379);
-        this.groupBox2.Name = StringTable.Get(1296077300);
+        this.groupBox2.Name = StringTable.GetString(1296077300);
         this.groupBox2.Size = new System.Drawing.Size(239, 69);
         this.groupBox2.TabIndex = 8;
         this.groupBox2.TabStop = false;
-        this.groupBox2.Text = StringTable.Get(1296077082);
+        this.groupBox2.Text = StringTable.GetString(1296077082);
         // 
         // cbRecallDockLayoutHKWin
         // 
         this.cbRecallDockLayoutHKWin.AutoSize = true;
         this.cbRecallDockLayoutHKWin.Location = new System.Drawing.Point(65, 46);
-        this.cbRecallDockLayoutHKWin.Name = StringTable.Get(1296077063);
+        this.cbRecallDockLayoutHKWin.Name = StringTable.GetString(1296077063);
         this.cbRecallDockLayoutHKWin.Size = new System.Drawing.Size(47, 17);
         this.cbRecallDockLayoutHKWin.TabIndex = 3;
-        this.cbRecallDockLayoutHKWin.Text = StringTable.Get(1296088808);
+        this.cbRecallDockLayoutHKWin.Text = StringTable.GetString(1296088808);
         this.cbRecallDockLayoutHKWin.UseVisualStyleBackColor = true;
         // 
         // cmbRecallDockLayoutHotKey
@@ -1044,7 +1044,7 @@ public sealed class OptionsForm : Form
         this.cmbRecallDockLayoutHotKey.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
         this.cmbRecallDockLayoutHotKey.FormattingEnabled = true;
         this.cmbRecallDockLayoutHotKey.Location = new System.Drawing.Point(105, 19);
-        this.cmbRecallDockLayoutHotKey.Name = StringTable.Get(1296077096);
+        this.cmbRecallDockLayoutHotKey.Name = StringTable.GetString(1296077096);
         this.cmbRecallDockLayoutHotKey.Size = new System.Drawing.Size(121, 21);
         this.cmbRecallDockLayoutHotKey.TabIndex = 1;
         // 
@@ -1052,20 +1052,20 @@ public sealed class OptionsForm : Form
         // 
         this.cbRecallDockLayoutHKAlt.AutoSize = true;
         this.cbRecallDockLayoutHKAlt.Location = new System.Drawing.Point(9, 46);
-        this.cbRecallDockLayoutHKAlt.Name = StringTable.Get(1296077137);
+        this.cbRecallDockLayoutHKAlt.Name = StringTable.GetString(1296077137);
         this.cbRecallDockLayoutHKAlt.Size = new System.Drawing.Size(45, 17);
         this.cbRecallDockLayoutHKAlt.TabIndex = 2;
-        this.cbRecallDockLayoutHKAlt.Text = StringTable.Get(1296088623);
+        this.cbRecallDockLayoutHKAlt.Text = StringTable.GetString(1296088623);
         this.cbRecallDockLayoutHKAlt.UseVisualStyleBackColor = true;
         // 
         // cbRecallDockLayoutHotKeyEnabled
         // 
         this.cbRecallDockLayoutHotKeyEnabled.AutoSize = true;
         this.cbRecallDockLayoutHotKeyEnabled.Location = new System.Drawing.Point(9, 21);
-        this.cbRecallDockLayoutHotKeyEnabled.Name = StringTable.Get(1296077172);
+        this.cbRecallDockLayoutHotKeyEnabled.Name = StringTable.GetString(1296077172);
         this.cbRecallDockLayoutHotKeyEnabled.Size = new System.Drawing.Size(59, 17);
         this.cbRecallDockLayoutHotKeyEnabled.TabIndex = 0;
-        this.cbRecallDockLayoutHotKeyEnabled.Text = StringTable.Get(1296088650);
+        this.cbRecallDockLayoutHotKeyEnabled.Text = StringTable.GetString(1296088650);
         this.cbRecallDockLayoutHotKeyEnabled.UseVisualStyleBackColor = true;
         // Toggling this checkbox shares the same handler as the save checkbox, so both hotkey
         // groups are refreshed.
@@ -1075,20 +1075,20 @@ public sealed class OptionsForm : Form
         // 
         this.cbRecallDockLayoutHKCtrl.AutoSize = true;
         this.cbRecallDockLayoutHKCtrl.Location = new System.Drawing.Point(123, 46);
-        this.cbRecallDockLayoutHKCtrl.Name = StringTable.Get(1296076948);
+        this.cbRecallDockLayoutHKCtrl.Name = StringTable.GetString(1296076948);
         this.cbRecallDockLayoutHKCtrl.Size = new System.Drawing.Size(59, 17);
         this.cbRecallDockLayoutHKCtrl.TabIndex = 4;
-        this.cbRecallDockLayoutHKCtrl.Text = StringTable.Get(1296088673);
+        this.cbRecallDockLayoutHKCtrl.Text = StringTable.GetString(1296088673);
         this.cbRecallDockLayoutHKCtrl.UseVisualStyleBackColor = true;
         // 
         // cbRecallDockLayoutHKShift
         // 
         this.cbRecallDockLayoutHKShift.AutoSize = true;
         this.cbRecallDockLayoutHKShift.Location = new System.Drawing.Point(193, 46);
-        this.cbRecallDockLayoutHKShift.Name = StringTable.Get(1296076979);
+        this.cbRecallDockLayoutHKShift.Name = StringTable.GetString(1296076979);
         this.cbRecallDockLayoutHKShift.Size = new System.Drawing.Size(38, 17);
         this.cbRecallDockLayoutHKShift.TabIndex = 5;
-        this.cbRecallDockLayoutHKShift.Text = StringTable.Get(1296088507);
+        this.cbRecallDockLayoutHKShift.Text = StringTable.GetString(1296088507);
         this.cbRecallDockLayoutHKShift.UseVisualStyleBackColor = true;
         // 
         // gbMisc
@@ -1098,30 +1098,30 @@ public sealed class OptionsForm : Form
         this.gbMisc.Controls.Add(this.getDockRecallFailureDiagnostics);
         this.gbMisc.Controls.Add(this.cbDockLoadingErrorReport);
         this.gbMisc.Location = new System.Drawing.Point(11, 454);
-        this.gbMisc.Name = StringTable.Get(1296077014);
+        this.gbMisc.Name = StringTable.GetString(1296077014);
         this.gbMisc.Size = new System.Drawing.Size(496, 69);
         this.gbMisc.TabIndex = 9;
         this.gbMisc.TabStop = false;
-        this.gbMisc.Text = StringTable.Get(1296076992);
+        this.gbMisc.Text = StringTable.GetString(1296076992);
         // 
         // getDockRecallFailureDiagnostics
         // 
         this.getDockRecallFailureDiagnostics.AutoSize = true;
         this.getDockRecallFailureDiagnostics.Location = new System.Drawing.Point(9, 46);
-        this.getDockRecallFailureDiagnostics.Name = StringTable.Get(1296077042);
+        this.getDockRecallFailureDiagnostics.Name = StringTable.GetString(1296077042);
         this.getDockRecallFailureDiagnostics.Size = new System.Drawing.Size(205, 17);
         this.getDockRecallFailureDiagnostics.TabIndex = 1;
-        this.getDockRecallFailureDiagnostics.Text = StringTable.Get(1296076816);
+        this.getDockRecallFailureDiagnostics.Text = StringTable.GetString(1296076816);
         this.getDockRecallFailureDiagnostics.UseVisualStyleBackColor = true;
         // 
         // cbDockLoadingErrorReport
         // 
         this.cbDockLoadingErrorReport.AutoSize = true;
         this.cbDockLoadingErrorReport.Location = new System.Drawing.Point(9, 21);
-        this.cbDockLoadingErrorReport.Name = StringTable.Get(1296076836);
+        this.cbDockLoadingErrorReport.Name = StringTable.GetString(1296076836);
         this.cbDockLoadingErrorReport.Size = new System.Drawing.Size(150, 17);
         this.cbDockLoadingErrorReport.TabIndex = 0;
-        this.cbDockLoadingErrorReport.Text = StringTable.Get(1296076866);
+        this.cbDockLoadingErrorReport.Text = StringTable.GetString(1296076866);
         this.cbDockLoadingErrorReport.UseVisualStyleBackColor = true;
         // 
         // OptionsForm
@@ -1143,13 +1143,13 @@ public sealed class OptionsForm : Form
         this.Controls.Add(this.gbLogging);
         this.Controls.Add(this.gbAppSettings);
         this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
-        this.Icon = ((System.Drawing.Icon)(resources.GetObject(StringTable.Get(1296088497))));
+        this.Icon = ((System.Drawing.Icon)(resources.GetObject(StringTable.GetString(1296088497))));
         this.MaximizeBox = false;
         this.MinimizeBox = false;
-        this.Name = StringTable.Get(1296076897);
+        this.Name = StringTable.GetString(1296076897);
         this.ShowInTaskbar = false;
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
-        this.Text = StringTable.Get(1296076897);
+        this.Text = StringTable.GetString(1296076897);
         this.gbAppSettings.ResumeLayout(false);
         this.gbAppSettings.PerformLayout();
         this.gbLogging.ResumeLayout(false);

@@ -1,0 +1,104 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+/// <summary>
+/// A live top-level window as rules see it: its texts, placement and state. ud applies a rule's
+/// actions to it and aec undoes the last ud.
+/// </summary>
+public sealed class PageRule
+{
+	private readonly DesktopWindow window;
+	private bool saved;
+	private int savedScreen;
+	private Rectangle savedBounds;
+	private FormWindowState savedState;
+	private bool savedTopmost;
+	private bool savedVisible;
+
+	public PageRule(DesktopWindow window)
+	{
+		this.window = window;
+	}
+
+	/// <summary>
+	/// The title.
+	/// </summary>
+	public string adt() { return window.Title(); }
+
+	/// <summary>
+	/// The path of the window's program.
+	/// </summary>
+	public string uc() { return window.ProgramPath(); }
+
+	/// <summary>
+	/// The author of the window's program.
+	/// </summary>
+	public string ud() { return window.Author(); }
+
+	/// <summary>
+	/// The window's tags.
+	/// </summary>
+	public string ue() { return window.Tags(); }
+
+	public WindowPlacement adv() { return new WindowPlacement(window.Screen(), window.CurrentBounds(), window.Bounds()); }
+
+	/// <summary>
+	/// True while the window is hidden.
+	/// </summary>
+	public bool adw() { return !window.Visible(); }
+
+	/// <summary>
+	/// True while the window is maximized.
+	/// </summary>
+	public bool uf() { return window.State() == FormWindowState.Maximized; }
+
+	/// <summary>
+	/// True while the window is minimized.
+	/// </summary>
+	public bool aed() { return window.State() == FormWindowState.Minimized; }
+
+	/// <summary>
+	/// Applies the rule's actions: the state, the screen, the position, the size, the move by the
+	/// Shared pair, topmost (Pinned on, Locked off) and visibility (Hidden hides, Archived shows).
+	/// What the window was before is kept for aec.
+	/// </summary>
+	public void ud(CacheRule rule)
+	{
+		saved = true;
+		savedScreen = window.Screen();
+		savedBounds = window.Bounds();
+		savedState = window.State();
+		savedTopmost = window.Topmost();
+		savedVisible = window.Visible();
+		switch (rule.Kind())
+		{
+			case AnchorMode.Normal: window.State(FormWindowState.Normal); break;
+			case AnchorMode.Minimized: window.State(FormWindowState.Minimized); break;
+			case AnchorMode.Maximized: window.State(FormWindowState.Maximized); break;
+		}
+		if (rule.Compressed()) { window.Screen(rule.Priority()); }
+		Rectangle bounds = window.Bounds();
+		if (rule.Indexed()) { bounds.Location = new Point(rule.Depth(), rule.Weight()); }
+		if (rule.Cacheable()) { bounds.Size = new Size(rule.OffsetX(), rule.OffsetY()); }
+		if (rule.Shared()) { bounds.Offset(rule.RetainDays(), rule.RetainCount()); }
+		window.Bounds(bounds);
+		if (rule.Pinned()) { window.Topmost(true); }
+		if (rule.Locked()) { window.Topmost(false); }
+		if (rule.Hidden()) { window.Visible(false); }
+		if (rule.Archived()) { window.Visible(true); }
+	}
+
+	/// <summary>
+	/// Puts the window back as it was before the last ud; does nothing before any ud.
+	/// </summary>
+	public void aec()
+	{
+		if (!saved) { return; }
+		window.Screen(savedScreen);
+		window.Bounds(savedBounds);
+		window.State(savedState);
+		window.Topmost(savedTopmost);
+		window.Visible(savedVisible);
+		saved = false;
+	}
+}
