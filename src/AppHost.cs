@@ -34,7 +34,7 @@ public static class AppHost
 		settingsPath = Path.Combine(folder, "settings.txt");
 		settings = new AppSettings(settingsPath);
 		hotKeysHandler = new HotKeysHandler();
-		DesktopWindow.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "desktop.txt"));
+		DesktopWindow.Load(Path.Combine(Path.GetDirectoryName(typeof(AppHost).Assembly.Location), "desktop.txt"));
 		layouts = new LayoutList(Path.Combine(folder, "layouts.dat"));
 		mainWindow = new MainWindow();
 		KeyProfile profile = GetSaveDockLayoutHotKeyProfile();
