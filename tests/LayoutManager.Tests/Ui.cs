@@ -10,12 +10,16 @@ using System.Windows.Forms;
 /// </summary>
 static class Ui
 {
+	private static readonly List<Timer> pending = new List<Timer>();
+
 	/// <summary>
 	/// Starts the program as Main does, on the given folder or a new one, and shows the main window.
-	/// The previous run's hotkeys are removed first, as they would be when a program exits.
+	/// The previous run's hotkeys and waiting form actions are removed first.
 	/// </summary>
 	public static string Start(string folder = null)
 	{
+		foreach (Timer timer in pending) { timer.Dispose(); }
+		pending.Clear();
 		HotKeysHandler old = AppHost.GetHotKeysHandler();
 		if (old != null && old.GetSaveDockLayoutHotKey() != null) { old.RemoveSaveDockLayoutHotKey(); }
 		if (old != null && old.GetRecallDockLayoutHotKey() != null) { old.RemoveRecallDockLayoutHotKey(); }
@@ -51,6 +55,7 @@ static class Ui
 		foreach (Form form in Application.OpenForms) { before.Add(form); }
 		Timer timer = new Timer();
 		timer.Interval = 20;
+		pending.Add(timer);
 		timer.Tick += delegate
 		{
 			Form found = null;
