@@ -89,9 +89,10 @@ public sealed class MainWindow : Form
 	/// </summary>
 	public void RecallLayout(LayoutItem layout)
 	{
+		IList<PageRule> windows = layout.adl();
 		foreach (CacheRule rule in layout.Rules())
 		{
-			foreach (PageRule window in RuleFinder.yq(rule, layout.adl()))
+			foreach (PageRule window in RuleFinder.yq(rule, windows))
 			{
 				window.ud(rule);
 			}
