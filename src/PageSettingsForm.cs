@@ -637,9 +637,9 @@ public sealed partial class PageSettingsForm : Form
 		if (ageCheckBox.Checked)
 		{
 			int screen = (int)minimumAgeUpDown.Value;
-			// An index past the last screen leaves nothing to measure against, so the size fields
-			// are marked along with it.
-			if (screen > screenCount - 1)
+			// An index below the first or past the last screen leaves nothing to measure against,
+			// so the size fields are marked along with it.
+			if (screen < 0 || screen > screenCount - 1)
 			{
 				minimumAgeUpDown.BackColor = BackColor;
 				if (limitsCheckBox.Checked)
@@ -677,7 +677,7 @@ public sealed partial class PageSettingsForm : Form
 			var targetScreen = (int)priorityUpDown.Value;
 			// Same scheme for the target screen. Position and offset fields are marked only when
 			// their own boxes are checked.
-			if (targetScreen > screenCount - 1)
+			if (targetScreen < 0 || targetScreen > screenCount - 1)
 			{
 				priorityUpDown.BackColor = BackColor;
 				if (indexedCheckBox.Checked)

@@ -340,7 +340,7 @@ public sealed class OptionsForm : Form
     /// </summary>
     private bool DockRecallDelayValueCheck()
     {
-        if (cbSaveDockLayoutHKAlt.Checked && string.IsNullOrEmpty(cmbSaveDockLayoutHotKey.Text))
+        if (cbSaveDockLayoutHotKeyEnabled.Checked && string.IsNullOrEmpty(cmbSaveDockLayoutHotKey.Text))
         {
             MessageBox.Show(this,
             Localizer.GetString(StringTable.GetString(1296082765)),
@@ -349,7 +349,7 @@ public sealed class OptionsForm : Form
             MessageBoxIcon.Warning);
             return false;
         }
-        if (cbRecallDockLayoutHKAlt.Checked && string.IsNullOrEmpty(cmbRecallDockLayoutHotKey.Text))
+        if (cbRecallDockLayoutHotKeyEnabled.Checked && string.IsNullOrEmpty(cmbRecallDockLayoutHotKey.Text))
         {
             MessageBox.Show(this,
             Localizer.GetString(StringTable.GetString(1296082765)),

@@ -231,6 +231,24 @@ public class EditorTests
 	}
 
 	[Fact]
+	public void AScreenBelowTheFirstMarksItsFieldsRed()
+	{
+		Ui.Start();
+		PageSettingsForm editor = Editor(new CacheRule(new LayoutItem("test")));
+		Ui.Get<CheckBox>(editor, "ageCheckBox").Checked = true;
+		Ui.Get<CheckBox>(editor, "limitsCheckBox").Checked = true;
+		Ui.Get<CheckBox>(editor, "compressedCheckBox").Checked = true;
+		Ui.Get<CheckBox>(editor, "indexedCheckBox").Checked = true;
+		Ui.Get<NumericUpDown>(editor, "minimumAgeUpDown").Value = -1;
+		Ui.Get<NumericUpDown>(editor, "priorityUpDown").Value = -1;
+		foreach (string field in new[] { "minimumAgeUpDown", "thumbWidthUpDown", "priorityUpDown", "depthUpDown" })
+		{
+			Assert.Equal(Color.LightCoral, Ui.Get<NumericUpDown>(editor, field).BackColor);
+		}
+		editor.Close();
+	}
+
+	[Fact]
 	public void OkRefusesAnInvalidRuleWithItsWarningAndSavesNothing()
 	{
 		Ui.Start();

@@ -63,14 +63,14 @@ public class OptionsTests
 	}
 
 	[Fact]
-	public void AltWithoutAKeyWarnsAndKeepsTheDialogOpen()
+	public void AnEnabledHotKeyWithoutAKeyWarnsAndADisabledOneIsNotChecked()
 	{
 		Ui.Start();
 		string[] shown = null;
 		bool stillOpen = false;
 		WithOptions(form =>
 		{
-			Ui.Get<CheckBox>(form, "cbRecallDockLayoutHKAlt").Checked = true;
+			Ui.Get<CheckBox>(form, "cbRecallDockLayoutHotKeyEnabled").Checked = true;
 			shown = Ui.AnswerMessage("OK");
 			Ui.Click(form, "btnSave");
 			stillOpen = form.Visible;
@@ -78,7 +78,20 @@ public class OptionsTests
 		});
 		Assert.Equal(StringTable.GetString(1296082765), shown[0]);
 		Assert.True(stillOpen);
-		Assert.False(Ui.Setting(1296084440).GetBoolValue());
+		Assert.False(Ui.Setting(1296084376).GetBoolValue());
+
+		WithOptions(form =>
+		{
+			Ui.Get<CheckBox>(form, "cbSaveDockLayoutHKAlt").Checked = true;
+			Ui.Get<NumericUpDown>(form, "nudOptInitDockRecallDelay").Value = 45;
+			shown = Ui.AnswerMessage("OK");
+			Ui.Click(form, "btnSave");
+			stillOpen = form.Visible;
+			if (stillOpen) { form.Close(); }
+		});
+		Assert.Null(shown[0]);
+		Assert.False(stillOpen);
+		Assert.Equal(45, Ui.Setting(Delay).GetIntValue());
 	}
 
 	[Fact]
