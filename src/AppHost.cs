@@ -64,7 +64,7 @@ public static class AppHost
 		return mainWindow;
 	}
 
-	public static LayoutList abk()
+	public static LayoutList GetLayoutList()
 	{
 		return layouts;
 	}

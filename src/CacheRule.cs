@@ -651,31 +651,31 @@ public sealed class CacheRule
 	{
 		NameEnabled(true);
 		NameIsRegex(false);
-		NamePattern(rule.adt());
+		NamePattern(rule.Title());
 		PathEnabled(matchPath);
 		PathIsRegex(false);
-		PathPattern(rule.uc());
+		PathPattern(rule.ProgramPath());
 		AuthorEnabled(matchAuthor);
 		AuthorIsRegex(false);
-		AuthorPattern(rule.ud());
+		AuthorPattern(rule.Author());
 		TagsEnabled(matchTags);
 		TagsIsRegex(false);
-		TagsPattern(rule.ue());
+		TagsPattern(rule.Tags());
 		AgeEnabled(false);
-		MinimumAge(rule.adv().aaq());
+		MinimumAge(rule.Placement().Screen());
 		NoStore(false);
 		NoCache(false);
 		// MustRevalidate and IsPrivate are both derived from the same value, so after Initialize
 		// they are always equal.
-		MustRevalidate(!rule.adw());
-		IsPrivate(!rule.adw());
+		MustRevalidate(!rule.IsHidden());
+		IsPrivate(!rule.IsHidden());
 		LimitsEnabled(false);
 		Shared(false);
-		// uf() takes precedence over aed(): when uf() is true the snapped placement is used
-		// whatever aed() returns.
-		if (!rule.uf())
+		// IsMaximized() takes precedence over IsMinimized(): when IsMaximized() is true the snapped
+		// placement is used whatever IsMinimized() returns.
+		if (!rule.IsMaximized())
 		{
-			if (rule.aed())
+			if (rule.IsMinimized())
 			{
 				ApplyDockedPlacement(rule);
 			}
@@ -704,39 +704,39 @@ public sealed class CacheRule
 	{
 		Kind(AnchorMode.None);
 		Compressed(false);
-		Priority(rule.adv().aaq());
+		Priority(rule.Placement().Screen());
 		Indexed(true);
-		Depth(rule.adv().aar());
-		Weight(rule.adv().aas());
+		Depth(rule.Placement().X());
+		Weight(rule.Placement().Y());
 		Cacheable(true);
-		OffsetX(rule.adv().aat());
-		OffsetY(rule.adv().aau());
+		OffsetX(rule.Placement().Width());
+		OffsetY(rule.Placement().Height());
 	}
 
 	private void ApplySnappedPlacement(PageRule rule)
 	{
 		Kind(AnchorMode.Maximized);
 		Compressed(true);
-		Priority(rule.adv().aaq());
+		Priority(rule.Placement().Screen());
 		Indexed(false);
-		Depth(rule.adv().aav());
-		Weight(rule.adv().aaw());
+		Depth(rule.Placement().NormalX());
+		Weight(rule.Placement().NormalY());
 		Cacheable(false);
-		OffsetX(rule.adv().aax());
-		OffsetY(rule.adv().aay());
+		OffsetX(rule.Placement().NormalWidth());
+		OffsetY(rule.Placement().NormalHeight());
 	}
 
 	private void ApplyDockedPlacement(PageRule rule)
 	{
 		Kind(AnchorMode.Minimized);
 		Compressed(false);
-		Priority(rule.adv().aaq());
+		Priority(rule.Placement().Screen());
 		Indexed(false);
-		Depth(rule.adv().aav());
-		Weight(rule.adv().aaw());
+		Depth(rule.Placement().NormalX());
+		Weight(rule.Placement().NormalY());
 		Cacheable(false);
-		OffsetX(rule.adv().aax());
-		OffsetY(rule.adv().aay());
+		OffsetX(rule.Placement().NormalWidth());
+		OffsetY(rule.Placement().NormalHeight());
 	}
 
 	/// <summary>

@@ -27,7 +27,7 @@ public sealed class HotKeysHandler
 	/// <summary>
 	/// The check for a rule's own hotkey: a supported key that neither global hotkey holds.
 	/// </summary>
-	public bool agc(KeyProfile profile)
+	public bool IsRuleHotKeyValid(KeyProfile profile)
 	{
 		return IsSaveDockLayoutHotKeyValid(profile) && IsRecallDockLayoutHotKeyValid(profile);
 	}

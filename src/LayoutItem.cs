@@ -2,7 +2,7 @@ using System.Collections.Generic;
 
 /// <summary>
 /// A saved layout: its name and its rules. The rules are tested against the live windows that
-/// adl() offers.
+/// Windows() offers.
 /// </summary>
 public sealed class LayoutItem
 {
@@ -32,7 +32,7 @@ public sealed class LayoutItem
 	/// <summary>
 	/// The live top-level windows.
 	/// </summary>
-	public IList<PageRule> adl()
+	public IList<PageRule> Windows()
 	{
 		List<PageRule> windows = new List<PageRule>();
 		foreach (DesktopWindow window in DesktopWindow.Windows())

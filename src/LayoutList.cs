@@ -42,7 +42,7 @@ public sealed class LayoutList
 	/// <summary>
 	/// True when a layout already has this name, whatever its case.
 	/// </summary>
-	public bool gb(string name)
+	public bool Contains(string name)
 	{
 		foreach (LayoutItem item in items)
 		{

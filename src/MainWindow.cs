@@ -71,16 +71,16 @@ public sealed class MainWindow : Form
 	{
 		ConfigHandler config = AppHost.GetSettings().GetConfigHandler();
 		LayoutItem layout = new LayoutItem(name);
-		foreach (PageRule window in layout.adl())
+		foreach (PageRule window in layout.Windows())
 		{
 			CacheRule rule = new CacheRule(window, config.GetConfigItem(StringTable.GetString(1296082829)).GetBoolValue(), config.GetConfigItem(StringTable.GetString(1296082848)).GetBoolValue(), config.GetConfigItem(StringTable.GetString(1296082927)).GetBoolValue());
 			rule.Criteria(layout);
-			rule.Label(window.adt());
+			rule.Label(window.Title());
 			rule.CompileMatchers();
 			layout.Rules().Add(rule);
 		}
-		AppHost.abk().Items().Add(layout);
-		AppHost.abk().Save();
+		AppHost.GetLayoutList().Items().Add(layout);
+		AppHost.GetLayoutList().Save();
 		RefreshLayouts();
 	}
 
@@ -89,27 +89,27 @@ public sealed class MainWindow : Form
 	/// </summary>
 	public void RecallLayout(LayoutItem layout)
 	{
-		IList<PageRule> windows = layout.adl();
+		IList<PageRule> windows = layout.Windows();
 		foreach (CacheRule rule in layout.Rules())
 		{
-			foreach (PageRule window in RuleFinder.yq(rule, windows))
+			foreach (PageRule window in RuleFinder.FindMatches(rule, windows))
 			{
-				window.ud(rule);
+				window.Apply(rule);
 			}
 		}
 	}
 
 	public void SaveCurrentDockLayoutHotKeyPressEvent(object sender, HandledEventArgs e)
 	{
-		int number = AppHost.abk().Items().Count + 1;
-		while (AppHost.abk().gb("Layout " + number)) { number++; }
+		int number = AppHost.GetLayoutList().Items().Count + 1;
+		while (AppHost.GetLayoutList().Contains("Layout " + number)) { number++; }
 		SaveLayout("Layout " + number);
 		e.Handled = true;
 	}
 
 	public void RecallLastDockedLayoutHotKeyPressEvent(object sender, HandledEventArgs e)
 	{
-		List<LayoutItem> layouts = AppHost.abk().Items();
+		List<LayoutItem> layouts = AppHost.GetLayoutList().Items();
 		if (layouts.Count > 0) { RecallLayout(layouts[layouts.Count - 1]); }
 		e.Handled = true;
 	}
@@ -130,7 +130,7 @@ public sealed class MainWindow : Form
 	private void RefreshLayouts()
 	{
 		layoutsListBox.Items.Clear();
-		foreach (LayoutItem layout in AppHost.abk().Items())
+		foreach (LayoutItem layout in AppHost.GetLayoutList().Items())
 		{
 			layoutsListBox.Items.Add(layout.Name());
 		}
@@ -140,7 +140,7 @@ public sealed class MainWindow : Form
 
 	private LayoutItem SelectedLayout()
 	{
-		return layoutsListBox.SelectedIndex < 0 ? null : AppHost.abk().Items()[layoutsListBox.SelectedIndex];
+		return layoutsListBox.SelectedIndex < 0 ? null : AppHost.GetLayoutList().Items()[layoutsListBox.SelectedIndex];
 	}
 
 	private void ShowRules()
@@ -190,7 +190,7 @@ public sealed class MainWindow : Form
 		{
 			copy.CompileMatchers();
 			layout.Rules()[index] = copy;
-			AppHost.abk().Save();
+			AppHost.GetLayoutList().Save();
 			ShowRules();
 			rulesListView.Items[index].Selected = true;
 		}

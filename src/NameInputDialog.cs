@@ -40,7 +40,7 @@ public sealed class NameInputDialog : System.Windows.Forms.Form
 		// The name is trimmed before the duplicate check, so "Layout " and "Layout" are treated as
 		// the same name and the trimmed form is what the caller gets back.
 		SetValue(nameTextBox.Text.Trim());
-		if (AppHost.abk().gb(GetValue()))
+		if (AppHost.GetLayoutList().Contains(GetValue()))
 		{
 			System.Windows.Forms.MessageBox.Show(Localizer.GetString(StringTable.GetString(1296082798)), Localizer.GetString(StringTable.GetString(1296082573)), System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
 			// Returning without setting DialogResult keeps the dialog open so the user can pick

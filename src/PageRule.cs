@@ -2,8 +2,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 /// <summary>
-/// A live top-level window as rules see it: its texts, placement and state. ud applies a rule's
-/// actions to it and aec undoes the last ud.
+/// A live top-level window as rules see it: its texts, placement and state. Apply applies a rule's
+/// actions to it and Undo undoes the last Apply.
 /// </summary>
 public sealed class PageRule
 {
@@ -23,46 +23,46 @@ public sealed class PageRule
 	/// <summary>
 	/// The title.
 	/// </summary>
-	public string adt() { return window.Title(); }
+	public string Title() { return window.Title(); }
 
 	/// <summary>
 	/// The path of the window's program.
 	/// </summary>
-	public string uc() { return window.ProgramPath(); }
+	public string ProgramPath() { return window.ProgramPath(); }
 
 	/// <summary>
 	/// The author of the window's program.
 	/// </summary>
-	public string ud() { return window.Author(); }
+	public string Author() { return window.Author(); }
 
 	/// <summary>
 	/// The window's tags.
 	/// </summary>
-	public string ue() { return window.Tags(); }
+	public string Tags() { return window.Tags(); }
 
-	public WindowPlacement adv() { return new WindowPlacement(window.Screen(), window.CurrentBounds(), window.Bounds()); }
+	public WindowPlacement Placement() { return new WindowPlacement(window.Screen(), window.CurrentBounds(), window.Bounds()); }
 
 	/// <summary>
 	/// True while the window is hidden.
 	/// </summary>
-	public bool adw() { return !window.Visible(); }
+	public bool IsHidden() { return !window.Visible(); }
 
 	/// <summary>
 	/// True while the window is maximized.
 	/// </summary>
-	public bool uf() { return window.State() == FormWindowState.Maximized; }
+	public bool IsMaximized() { return window.State() == FormWindowState.Maximized; }
 
 	/// <summary>
 	/// True while the window is minimized.
 	/// </summary>
-	public bool aed() { return window.State() == FormWindowState.Minimized; }
+	public bool IsMinimized() { return window.State() == FormWindowState.Minimized; }
 
 	/// <summary>
 	/// Applies the rule's actions: the state, the screen, the position, the size, the move by the
 	/// Shared pair, topmost (Pinned on, Locked off) and visibility (Hidden hides, Archived shows).
-	/// What the window was before is kept for aec.
+	/// What the window was before is kept for Undo.
 	/// </summary>
-	public void ud(CacheRule rule)
+	public void Apply(CacheRule rule)
 	{
 		saved = true;
 		savedScreen = window.Screen();
@@ -89,9 +89,9 @@ public sealed class PageRule
 	}
 
 	/// <summary>
-	/// Puts the window back as it was before the last ud; does nothing before any ud.
+	/// Puts the window back as it was before the last Apply; does nothing before any Apply.
 	/// </summary>
-	public void aec()
+	public void Undo()
 	{
 		if (!saved) { return; }
 		window.Screen(savedScreen);

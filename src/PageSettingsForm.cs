@@ -375,7 +375,7 @@ public sealed partial class PageSettingsForm : Form
 			if (snapshotCheckBox.Checked)
 			{
 				var profile = new KeyProfile(keyComboBox.Text, sealedCheckBox.Checked, trackedCheckBox.Checked, verifiedCheckBox.Checked, frozenCheckBox.Checked);
-				if (!AppHost.GetHotKeysHandler().agc(profile))
+				if (!AppHost.GetHotKeysHandler().IsRuleHotKeyValid(profile))
 				{
 					MessageBox.Show(this, Localizer.GetString(StringTable.GetString(1296082614)), Localizer.GetString(StringTable.GetString(1296082729)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 					return false;
@@ -742,14 +742,14 @@ public sealed partial class PageSettingsForm : Form
 	{
 		ClearStatus();
 		// ShowDialog does not dispose the form when it closes, hence the Dispose call below.
-		var dialog = new SelectionDialog(editedRule.Criteria().adl());
+		var dialog = new SelectionDialog(editedRule.Criteria().Windows());
 		if (dialog.ShowDialog() == DialogResult.OK)
 		{
-			if (dialog.oz() != null)
+			if (dialog.SelectedWindow() != null)
 			{
 				// Overwrites editedRule from the chosen item right away, and the controls are
 				// reloaded from it. Cancel leaves the rule unchanged.
-				editedRule.Initialize(dialog.oz(), AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082829)).GetBoolValue(), AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082848)).GetBoolValue(), AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082927)).GetBoolValue());
+				editedRule.Initialize(dialog.SelectedWindow(), AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082829)).GetBoolValue(), AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082848)).GetBoolValue(), AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082927)).GetBoolValue());
 				LoadRule(editedRule);
 				UpdateControls();
 				MarkInvalidValues();
@@ -767,7 +767,7 @@ public sealed partial class PageSettingsForm : Form
 		SaveRule(testRule);
 		testRule.CompileMatchers();
 
-		matches = RuleFinder.yq(testRule, editedRule.Criteria().adl());
+		matches = RuleFinder.FindMatches(testRule, editedRule.Criteria().Windows());
 		var count = matches.Count;
 		switch (count)
 		{
@@ -798,7 +798,7 @@ public sealed partial class PageSettingsForm : Form
 
 		// A separate result list; matches stays null, so the status label cannot be clicked after
 		// Apply.
-		var found = RuleFinder.yq(testRule, editedRule.Criteria().adl());
+		var found = RuleFinder.FindMatches(testRule, editedRule.Criteria().Windows());
 		if (found.Count == 0)
 		{
 			statusLabel.Text = Localizer.GetString(StringTable.GetString(1296082650));
@@ -808,8 +808,8 @@ public sealed partial class PageSettingsForm : Form
 		foreach (PageRule match in found)
 		{
 			// Applied to every window before the countdown. A Cancel result undoes each one
-			// through aec; any other result keeps the change.
-			match.ud(testRule);
+			// through Undo; any other result keeps the change.
+			match.Apply(testRule);
 		}
 
 		var comp = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082668)).GetIntValue();
@@ -821,7 +821,7 @@ public sealed partial class PageSettingsForm : Form
 		{
 			foreach (PageRule match in found)
 			{
-				match.aec();
+				match.Undo();
 			}
 		}
 		countdown.Dispose();

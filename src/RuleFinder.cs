@@ -10,21 +10,21 @@ public static class RuleFinder
 	/// the four patterns, the screen index (age), the position and size (limits), minimized
 	/// (NoStore), maximized (NoCache) and visible (MustRevalidate and IsPrivate).
 	/// </summary>
-	public static IList<PageRule> yq(CacheRule rule, IList<PageRule> windows)
+	public static IList<PageRule> FindMatches(CacheRule rule, IList<PageRule> windows)
 	{
 		List<PageRule> found = new List<PageRule>();
 		foreach (PageRule window in windows)
 		{
-			WindowPlacement placement = window.adv();
-			if (rule.NameEnabled() && !rule.MatchesName(window.adt())) { continue; }
-			if (rule.PathEnabled() && !rule.MatchesPath(window.uc())) { continue; }
-			if (rule.AuthorEnabled() && !rule.MatchesAuthor(window.ud())) { continue; }
-			if (rule.TagsEnabled() && !rule.MatchesTags(window.ue())) { continue; }
-			if (rule.AgeEnabled() && placement.aaq() != rule.MinimumAge()) { continue; }
-			if (rule.LimitsEnabled() && (placement.aar() != rule.ThumbWidth() || placement.aas() != rule.ThumbHeight() || placement.aat() != rule.MaxWidth() || placement.aau() != rule.MaxHeight())) { continue; }
-			if (rule.NoStore() && !window.aed()) { continue; }
-			if (rule.NoCache() && !window.uf()) { continue; }
-			if ((rule.MustRevalidate() || rule.IsPrivate()) && window.adw()) { continue; }
+			WindowPlacement placement = window.Placement();
+			if (rule.NameEnabled() && !rule.MatchesName(window.Title())) { continue; }
+			if (rule.PathEnabled() && !rule.MatchesPath(window.ProgramPath())) { continue; }
+			if (rule.AuthorEnabled() && !rule.MatchesAuthor(window.Author())) { continue; }
+			if (rule.TagsEnabled() && !rule.MatchesTags(window.Tags())) { continue; }
+			if (rule.AgeEnabled() && placement.Screen() != rule.MinimumAge()) { continue; }
+			if (rule.LimitsEnabled() && (placement.X() != rule.ThumbWidth() || placement.Y() != rule.ThumbHeight() || placement.Width() != rule.MaxWidth() || placement.Height() != rule.MaxHeight())) { continue; }
+			if (rule.NoStore() && !window.IsMinimized()) { continue; }
+			if (rule.NoCache() && !window.IsMaximized()) { continue; }
+			if ((rule.MustRevalidate() || rule.IsPrivate()) && window.IsHidden()) { continue; }
 			found.Add(window);
 		}
 		return found;

@@ -32,8 +32,8 @@ public sealed class SelectionDialog : Form
 		}
 		foreach (PageRule window in windows)
 		{
-			WindowPlacement placement = window.adv();
-			ListViewItem item = new ListViewItem(new string[] { window.adt(), window.uc(), window.ud(), window.ue(), Number(placement.aaq()), Number(placement.aar()), Number(placement.aas()), Number(placement.aat()), Number(placement.aau()) });
+			WindowPlacement placement = window.Placement();
+			ListViewItem item = new ListViewItem(new string[] { window.Title(), window.ProgramPath(), window.Author(), window.Tags(), Number(placement.Screen()), Number(placement.X()), Number(placement.Y()), Number(placement.Width()), Number(placement.Height()) });
 			item.Tag = window;
 			windowsListView.Items.Add(item);
 		}
@@ -68,7 +68,7 @@ public sealed class SelectionDialog : Form
 	/// <summary>
 	/// The chosen window; null when none is chosen.
 	/// </summary>
-	public PageRule oz()
+	public PageRule SelectedWindow()
 	{
 		return windowsListView.SelectedItems.Count == 0 ? null : (PageRule)windowsListView.SelectedItems[0].Tag;
 	}
@@ -85,6 +85,6 @@ public sealed class SelectionDialog : Form
 
 	private void OnDoubleClick(object sender, EventArgs e)
 	{
-		if (oz() != null) { DialogResult = DialogResult.OK; }
+		if (SelectedWindow() != null) { DialogResult = DialogResult.OK; }
 	}
 }

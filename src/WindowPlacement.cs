@@ -1,8 +1,8 @@
 using System.Drawing;
 
 /// <summary>
-/// Where a window stands: its screen index, its bounds now (aar to aau) and its bounds in the
-/// normal state (aav to aay), which a maximized or minimized window returns to.
+/// Where a window stands: its screen index, its bounds now (X to Height) and its bounds in the
+/// normal state (NormalX to NormalHeight), which a maximized or minimized window returns to.
 /// </summary>
 public sealed class WindowPlacement
 {
@@ -17,13 +17,13 @@ public sealed class WindowPlacement
 		this.normal = normal;
 	}
 
-	public int aaq() { return screen; }
-	public int aar() { return current.X; }
-	public int aas() { return current.Y; }
-	public int aat() { return current.Width; }
-	public int aau() { return current.Height; }
-	public int aav() { return normal.X; }
-	public int aaw() { return normal.Y; }
-	public int aax() { return normal.Width; }
-	public int aay() { return normal.Height; }
+	public int Screen() { return screen; }
+	public int X() { return current.X; }
+	public int Y() { return current.Y; }
+	public int Width() { return current.Width; }
+	public int Height() { return current.Height; }
+	public int NormalX() { return normal.X; }
+	public int NormalY() { return normal.Y; }
+	public int NormalWidth() { return normal.Width; }
+	public int NormalHeight() { return normal.Height; }
 }

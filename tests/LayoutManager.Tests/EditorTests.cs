@@ -137,14 +137,14 @@ public class EditorTests
 	public void RuleFinderKeepsTheWindowsThatMeetEveryEnabledCondition()
 	{
 		Ui.Start();
-		IList<PageRule> windows = new LayoutItem("test").adl();
+		IList<PageRule> windows = new LayoutItem("test").Windows();
 		Func<Action<CacheRule>, string> found = setup =>
 		{
 			CacheRule rule = new CacheRule();
 			setup(rule);
 			rule.CompileMatchers();
 			List<string> titles = new List<string>();
-			foreach (PageRule window in RuleFinder.yq(rule, windows)) { titles.Add(window.adt()); }
+			foreach (PageRule window in RuleFinder.FindMatches(rule, windows)) { titles.Add(window.Title()); }
 			return string.Join(",", titles);
 		};
 		Assert.Equal("Mail Inbox,Music Player", found(r => { r.NameEnabled(true); r.NameIsRegex(true); r.NamePattern("^M"); }));
@@ -166,7 +166,7 @@ public class EditorTests
 	public void EachActionChangesTheWindowAndUndoRestoresIt()
 	{
 		Ui.Start();
-		IList<PageRule> windows = new LayoutItem("test").adl();
+		IList<PageRule> windows = new LayoutItem("test").Windows();
 		CacheRule rule = new CacheRule();
 		rule.Kind(AnchorMode.Maximized);
 		rule.Compressed(true);
@@ -183,13 +183,13 @@ public class EditorTests
 		rule.Pinned(true);
 		rule.Hidden(true);
 		DesktopWindow notes = DesktopWindow.Windows()[0];
-		windows[0].ud(rule);
+		windows[0].Apply(rule);
 		Assert.Equal(FormWindowState.Maximized, notes.State());
 		Assert.Equal(1, notes.Screen());
 		Assert.Equal(new Rectangle(15, 15, 300, 200), notes.Bounds());
 		Assert.True(notes.Topmost());
 		Assert.False(notes.Visible());
-		windows[0].aec();
+		windows[0].Undo();
 		Assert.Equal(FormWindowState.Normal, notes.State());
 		Assert.Equal(0, notes.Screen());
 		Assert.Equal(new Rectangle(100, 80, 800, 600), notes.Bounds());
@@ -200,9 +200,9 @@ public class EditorTests
 		other.Kind(AnchorMode.Normal);
 		other.Locked(true);
 		other.Archived(true);
-		windows[4].ud(other);
-		windows[2].ud(other);
-		windows[1].ud(other);
+		windows[4].Apply(other);
+		windows[2].Apply(other);
+		windows[1].Apply(other);
 		Assert.True(DesktopWindow.Windows()[4].Visible());
 		Assert.Equal(FormWindowState.Normal, DesktopWindow.Windows()[2].State());
 		Assert.False(DesktopWindow.Windows()[1].Topmost());

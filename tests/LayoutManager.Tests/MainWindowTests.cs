@@ -30,8 +30,8 @@ public class MainWindowTests
 
 		Assert.Equal(StringTable.GetString(1296082798), shown[0]);
 		Assert.True(stillOpen);
-		Assert.Equal(2, AppHost.abk().Items().Count);
-		LayoutItem saved = AppHost.abk().Items()[1];
+		Assert.Equal(2, AppHost.GetLayoutList().Items().Count);
+		LayoutItem saved = AppHost.GetLayoutList().Items()[1];
 		Assert.Equal("Evening", saved.Name());
 		Assert.Equal(5, saved.Rules().Count);
 		Assert.Equal("Mail Inbox", saved.Rules()[2].NamePattern());
@@ -49,9 +49,9 @@ public class MainWindowTests
 	{
 		string folder = Ui.Start();
 		Window().SaveLayout("Desk");
-		CacheRule before = AppHost.abk().Items()[0].Rules()[3];
+		CacheRule before = AppHost.GetLayoutList().Items()[0].Rules()[3];
 		Ui.Start(folder);
-		LayoutItem layout = AppHost.abk().Items()[0];
+		LayoutItem layout = AppHost.GetLayoutList().Items()[0];
 		Assert.Equal("Desk", layout.Name());
 		Assert.Equal(5, layout.Rules().Count);
 		Assert.Same(layout, layout.Rules()[3].Criteria());
@@ -65,7 +65,7 @@ public class MainWindowTests
 	{
 		Ui.Start();
 		Window().SaveLayout("Desk");
-		CacheRule rule = AppHost.abk().Items()[0].Rules()[1];
+		CacheRule rule = AppHost.GetLayoutList().Items()[0].Rules()[1];
 		rule.NameIsRegex(true);
 		rule.CompileMatchers();
 		rule.Locked(true);
@@ -82,12 +82,12 @@ public class MainWindowTests
 		Ui.Start();
 		Window().SaveLayout("Layout 2");
 		Window().SaveCurrentDockLayoutHotKeyPressEvent(null, new HandledEventArgs());
-		Assert.Equal("Layout 3", AppHost.abk().Items()[1].Name());
-		CacheRule rule = AppHost.abk().Items()[1].Rules()[0];
+		Assert.Equal("Layout 3", AppHost.GetLayoutList().Items()[1].Name());
+		CacheRule rule = AppHost.GetLayoutList().Items()[1].Rules()[0];
 		rule.NameIsRegex(true);
 		rule.CompileMatchers();
 		rule.Hidden(true);
-		AppHost.abk().Items()[0].Rules()[0].Archived(true);
+		AppHost.GetLayoutList().Items()[0].Rules()[0].Archived(true);
 		Window().RecallLastDockedLayoutHotKeyPressEvent(null, new HandledEventArgs());
 		Assert.False(DesktopWindow.Windows()[0].Visible());
 	}
@@ -98,7 +98,7 @@ public class MainWindowTests
 		string folder = Ui.Start();
 		Window().SaveLayout("Desk");
 		ListView rules = Ui.Get<ListView>(Window(), "rulesListView");
-		CacheRule original = AppHost.abk().Items()[0].Rules()[0];
+		CacheRule original = AppHost.GetLayoutList().Items()[0].Rules()[0];
 		rules.Items[0].Selected = true;
 		Ui.OnNextForm(editor =>
 		{
@@ -106,7 +106,7 @@ public class MainWindowTests
 			Ui.Click(editor, "cancelButton");
 		});
 		Ui.Click(Window(), "editButton");
-		Assert.Same(original, AppHost.abk().Items()[0].Rules()[0]);
+		Assert.Same(original, AppHost.GetLayoutList().Items()[0].Rules()[0]);
 		Assert.Equal("Notes - Editor", original.Label());
 
 		Ui.OnNextForm(editor =>
@@ -117,13 +117,13 @@ public class MainWindowTests
 			Ui.Click(editor, "okButton");
 		});
 		Ui.Click(Window(), "editButton");
-		CacheRule edited = AppHost.abk().Items()[0].Rules()[0];
+		CacheRule edited = AppHost.GetLayoutList().Items()[0].Rules()[0];
 		Assert.Equal("Changed", edited.Label());
 		Assert.Equal("Notes - Editor", original.Label());
 		Assert.Equal("Changed", rules.Items[0].Text);
 		Assert.True(edited.MatchesName("Notes - Editor"));
 
 		Ui.Start(folder);
-		Assert.Equal("^Notes", AppHost.abk().Items()[0].Rules()[0].NamePattern());
+		Assert.Equal("^Notes", AppHost.GetLayoutList().Items()[0].Rules()[0].NamePattern());
 	}
 }

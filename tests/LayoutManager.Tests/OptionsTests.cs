@@ -107,7 +107,7 @@ public class OptionsTests
 		Assert.Contains("Ctrl+Alt+F5", Ui.Get<Label>(AppHost.GetMainWindow(), "hotKeysLabel").Text);
 
 		Ui.Press(AppHost.GetMainWindow(), Keys.F5 | Keys.Control | Keys.Alt);
-		Assert.Single(AppHost.abk().Items());
+		Assert.Single(AppHost.GetLayoutList().Items());
 	}
 
 	[Fact]
@@ -117,14 +117,14 @@ public class OptionsTests
 		WithOptions(form => { SetSaveHotKey(form, true, "F5"); Ui.Click(form, "btnSave"); });
 		WithOptions(form => { SetSaveHotKey(form, true, "F6"); Ui.Click(form, "btnSave"); });
 		Ui.Press(AppHost.GetMainWindow(), Keys.F5 | Keys.Control | Keys.Alt);
-		Assert.Empty(AppHost.abk().Items());
+		Assert.Empty(AppHost.GetLayoutList().Items());
 		Ui.Press(AppHost.GetMainWindow(), Keys.F6 | Keys.Control | Keys.Alt);
-		Assert.Single(AppHost.abk().Items());
+		Assert.Single(AppHost.GetLayoutList().Items());
 
 		WithOptions(form => { SetSaveHotKey(form, false, "F6"); Ui.Click(form, "btnSave"); });
 		Assert.Null(AppHost.GetHotKeysHandler().GetSaveDockLayoutHotKey());
 		Ui.Press(AppHost.GetMainWindow(), Keys.F6 | Keys.Control | Keys.Alt);
-		Assert.Single(AppHost.abk().Items());
+		Assert.Single(AppHost.GetLayoutList().Items());
 		Assert.Contains("Save layout: off", Ui.Get<Label>(AppHost.GetMainWindow(), "hotKeysLabel").Text);
 	}
 
@@ -187,7 +187,7 @@ public class OptionsTests
 		Assert.Equal("Ctrl+R", AppHost.GetHotKeysHandler().GetRecallDockLayoutHotKey().GetProfile().ToString());
 
 		AppHost.GetMainWindow().SaveLayout("one");
-		CacheRule rule = AppHost.abk().Items()[0].Rules()[1];
+		CacheRule rule = AppHost.GetLayoutList().Items()[0].Rules()[1];
 		rule.NameIsRegex(true);
 		rule.CompileMatchers();
 		rule.Pinned(false);
@@ -202,9 +202,9 @@ public class OptionsTests
 		Ui.Start();
 		WithOptions(form => { SetSaveHotKey(form, true, "F5"); Ui.Click(form, "btnSave"); });
 		HotKeysHandler handler = AppHost.GetHotKeysHandler();
-		Assert.False(handler.agc(new KeyProfile("f5", false, true, false, true)));
-		Assert.False(handler.agc(new KeyProfile("Space", false, true, false, true)));
-		Assert.False(handler.agc(new KeyProfile(string.Empty, false, true, false, true)));
-		Assert.True(handler.agc(new KeyProfile("F5", false, true, true, true)));
+		Assert.False(handler.IsRuleHotKeyValid(new KeyProfile("f5", false, true, false, true)));
+		Assert.False(handler.IsRuleHotKeyValid(new KeyProfile("Space", false, true, false, true)));
+		Assert.False(handler.IsRuleHotKeyValid(new KeyProfile(string.Empty, false, true, false, true)));
+		Assert.True(handler.IsRuleHotKeyValid(new KeyProfile("F5", false, true, true, true)));
 	}
 }
