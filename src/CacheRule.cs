@@ -24,39 +24,39 @@ public sealed class CacheRule
 	private bool tagsEnabled;
 	private bool tagsIsRegex;
 	private string tagsPattern;
-	private bool ageEnabled;
-	private int minimumAge;
-	private bool limitsEnabled;
-	private int thumbWidth;
-	private int thumbHeight;
-	private int maxWidth;
-	private int maxHeight;
-	private bool noStore;
-	private bool noCache;
+	private bool screenEnabled;
+	private int screen;
+	private bool boundsEnabled;
+	private int x;
+	private int y;
+	private int width;
+	private int height;
+	private bool isMinimized;
+	private bool isMaximized;
 	private bool mustRevalidate;
 	private bool isPrivate;
 	private AnchorMode kind;
 	private bool pinned;
-	private bool locked;
+	private bool unpinned;
 	private bool hidden;
-	private bool archived;
-	private bool compressed;
-	private int priority;
-	private bool shared;
-	private int retainDays;
-	private int retainCount;
-	private bool indexed;
-	private int depth;
-	private int weight;
-	private bool cacheable;
+	private bool shown;
+	private bool moveToScreen;
+	private int targetScreen;
+	private bool moveBy;
 	private int offsetX;
 	private int offsetY;
-	private bool hasSnapshot;
-	private bool frozen;
-	private bool isSealed;
-	private bool tracked;
-	private bool verified;
-	private string comment;
+	private bool setPosition;
+	private int targetX;
+	private int targetY;
+	private bool setSize;
+	private int targetWidth;
+	private int targetHeight;
+	private bool hotkeyEnabled;
+	private bool hotkeyAlt;
+	private bool hotkeyWin;
+	private bool hotkeyCtrl;
+	private bool hotkeyShift;
+	private string hotkeyKey;
 
 	public CacheRule()
 	{
@@ -225,94 +225,94 @@ public sealed class CacheRule
 		tagsPattern = value;
 	}
 
-	public bool AgeEnabled()
+	public bool ScreenEnabled()
 	{
-		return ageEnabled;
+		return screenEnabled;
 	}
 
-	public void AgeEnabled(bool value)
+	public void ScreenEnabled(bool value)
 	{
-		ageEnabled = value;
+		screenEnabled = value;
 	}
 
-	public int MinimumAge()
+	public int Screen()
 	{
-		return minimumAge;
+		return screen;
 	}
 
-	public void MinimumAge(int value)
+	public void Screen(int value)
 	{
-		minimumAge = value;
+		screen = value;
 	}
 
-	public bool LimitsEnabled()
+	public bool BoundsEnabled()
 	{
-		return limitsEnabled;
+		return boundsEnabled;
 	}
 
-	public void LimitsEnabled(bool value)
+	public void BoundsEnabled(bool value)
 	{
-		limitsEnabled = value;
+		boundsEnabled = value;
 	}
 
-	public int ThumbWidth()
+	public int X()
 	{
-		return thumbWidth;
+		return x;
 	}
 
-	public void ThumbWidth(int value)
+	public void X(int value)
 	{
-		thumbWidth = value;
+		x = value;
 	}
 
-	public int ThumbHeight()
+	public int Y()
 	{
-		return thumbHeight;
+		return y;
 	}
 
-	public void ThumbHeight(int value)
+	public void Y(int value)
 	{
-		thumbHeight = value;
+		y = value;
 	}
 
-	public int MaxWidth()
+	public int Width()
 	{
-		return maxWidth;
+		return width;
 	}
 
-	public void MaxWidth(int value)
+	public void Width(int value)
 	{
-		maxWidth = value;
+		width = value;
 	}
 
-	public int MaxHeight()
+	public int Height()
 	{
-		return maxHeight;
+		return height;
 	}
 
-	public void MaxHeight(int value)
+	public void Height(int value)
 	{
-		maxHeight = value;
+		height = value;
 	}
 
-	public bool NoStore()
+	public bool IsMinimized()
 	{
-		return noStore;
+		return isMinimized;
 	}
 
-	public void NoStore(bool value)
+	public void IsMinimized(bool value)
 	{
-		noStore = value;
+		isMinimized = value;
 	}
 
-	public bool NoCache()
+	public bool IsMaximized()
 	{
-		return noCache;
+		return isMaximized;
 	}
 
-	public void NoCache(bool value)
+	public void IsMaximized(bool value)
 	{
-		noCache = value;
+		isMaximized = value;
 	}
 
 	public bool MustRevalidate()
@@ -355,14 +355,14 @@ public sealed class CacheRule
 		pinned = value;
 	}
 
-	public bool Locked()
+	public bool Unpinned()
 	{
-		return locked;
+		return unpinned;
 	}
 
-	public void Locked(bool value)
+	public void Unpinned(bool value)
 	{
-		locked = value;
+		unpinned = value;
 	}
 
 	public bool Hidden()
@@ -375,104 +375,44 @@ public sealed class CacheRule
 		hidden = value;
 	}
 
-	public bool Archived()
+	public bool Shown()
 	{
-		return archived;
+		return shown;
 	}
 
-	public void Archived(bool value)
+	public void Shown(bool value)
 	{
-		archived = value;
+		shown = value;
 	}
 
-	public bool Compressed()
+	public bool MoveToScreen()
 	{
-		return compressed;
+		return moveToScreen;
 	}
 
-	public void Compressed(bool value)
+	public void MoveToScreen(bool value)
 	{
-		compressed = value;
+		moveToScreen = value;
 	}
 
-	public int Priority()
+	public int TargetScreen()
 	{
-		return priority;
+		return targetScreen;
 	}
 
-	public void Priority(int value)
+	public void TargetScreen(int value)
 	{
-		priority = value;
+		targetScreen = value;
 	}
 
-	public bool Shared()
+	public bool MoveBy()
 	{
-		return shared;
+		return moveBy;
 	}
 
-	public void Shared(bool value)
+	public void MoveBy(bool value)
 	{
-		shared = value;
-	}
-
-	public int RetainDays()
-	{
-		return retainDays;
-	}
-
-	public void RetainDays(int value)
-	{
-		retainDays = value;
-	}
-
-	public int RetainCount()
-	{
-		return retainCount;
-	}
-
-	public void RetainCount(int value)
-	{
-		retainCount = value;
-	}
-
-	public bool Indexed()
-	{
-		return indexed;
-	}
-
-	public void Indexed(bool value)
-	{
-		indexed = value;
-	}
-
-	public int Depth()
-	{
-		return depth;
-	}
-
-	public void Depth(int value)
-	{
-		depth = value;
-	}
-
-	public int Weight()
-	{
-		return weight;
-	}
-
-	public void Weight(int value)
-	{
-		weight = value;
-	}
-
-	public bool Cacheable()
-	{
-		return cacheable;
-	}
-
-	public void Cacheable(bool value)
-	{
-		cacheable = value;
+		moveBy = value;
 	}
 
 	public int OffsetX()
@@ -495,77 +435,137 @@ public sealed class CacheRule
 		offsetY = value;
 	}
 
-	public bool HasSnapshot()
+	public bool SetPosition()
 	{
-		return hasSnapshot;
+		return setPosition;
 	}
 
-	public void HasSnapshot(bool value)
+	public void SetPosition(bool value)
 	{
-		hasSnapshot = value;
+		setPosition = value;
 	}
 
-	public bool Frozen()
+	public int TargetX()
 	{
-		return frozen;
+		return targetX;
 	}
 
-	public void Frozen(bool value)
+	public void TargetX(int value)
 	{
-		frozen = value;
+		targetX = value;
 	}
 
-	public bool Sealed()
+	public int TargetY()
 	{
-		return isSealed;
+		return targetY;
 	}
 
-	public void Sealed(bool value)
+	public void TargetY(int value)
 	{
-		isSealed = value;
+		targetY = value;
 	}
 
-	public bool Tracked()
+	public bool SetSize()
 	{
-		return tracked;
+		return setSize;
 	}
 
-	public void Tracked(bool value)
+	public void SetSize(bool value)
 	{
-		tracked = value;
+		setSize = value;
 	}
 
-	public bool Verified()
+	public int TargetWidth()
 	{
-		return verified;
+		return targetWidth;
 	}
 
-	public void Verified(bool value)
+	public void TargetWidth(int value)
 	{
-		verified = value;
+		targetWidth = value;
 	}
 
-	public string Comment()
+	public int TargetHeight()
 	{
-		return comment;
+		return targetHeight;
 	}
 
-	public void Comment(string value)
+	public void TargetHeight(int value)
 	{
-		comment = value;
+		targetHeight = value;
+	}
+
+	public bool HotkeyEnabled()
+	{
+		return hotkeyEnabled;
+	}
+
+	public void HotkeyEnabled(bool value)
+	{
+		hotkeyEnabled = value;
+	}
+
+	public bool HotkeyAlt()
+	{
+		return hotkeyAlt;
+	}
+
+	public void HotkeyAlt(bool value)
+	{
+		hotkeyAlt = value;
+	}
+
+	public bool HotkeyWin()
+	{
+		return hotkeyWin;
+	}
+
+	public void HotkeyWin(bool value)
+	{
+		hotkeyWin = value;
+	}
+
+	public bool HotkeyCtrl()
+	{
+		return hotkeyCtrl;
+	}
+
+	public void HotkeyCtrl(bool value)
+	{
+		hotkeyCtrl = value;
+	}
+
+	public bool HotkeyShift()
+	{
+		return hotkeyShift;
+	}
+
+	public void HotkeyShift(bool value)
+	{
+		hotkeyShift = value;
+	}
+
+	public string HotkeyKey()
+	{
+		return hotkeyKey;
+	}
+
+	public void HotkeyKey(string value)
+	{
+		hotkeyKey = value;
 	}
 
 	/// <summary>
-	/// Returns null unless HasSnapshot is set; otherwise it builds a new profile from the current
+	/// Returns null unless HotkeyEnabled is set; otherwise it builds a new profile from the current
 	/// values on each call.
 	/// </summary>
-	public KeyProfile CreateSnapshot()
+	public KeyProfile CreateHotkey()
 	{
-		if (!HasSnapshot())
+		if (!HotkeyEnabled())
 		{
 			return null;
 		}
-		return new KeyProfile(Comment(), Sealed(), Tracked(), Verified(), Frozen());
+		return new KeyProfile(HotkeyKey(), HotkeyWin(), HotkeyCtrl(), HotkeyShift(), HotkeyAlt());
 	}
 
 	/// <summary>
@@ -574,16 +574,16 @@ public sealed class CacheRule
 	/// </summary>
 	public bool HasNoConditions()
 	{
-		return !NameEnabled() && !PathEnabled() && !AuthorEnabled() && !AgeEnabled() && !LimitsEnabled() && !TagsEnabled();
+		return !NameEnabled() && !PathEnabled() && !AuthorEnabled() && !ScreenEnabled() && !BoundsEnabled() && !TagsEnabled();
 	}
 
 	/// <summary>
-	/// Checks only these flags and Kind. Priority, offsets, depth, weight and retain values are
-	/// ignored, so rules that differ in those can still count as default.
+	/// Checks only these flags and Kind. The target screen, position and size and the offset values
+	/// are ignored, so rules that differ in those can still count as default.
 	/// </summary>
 	public bool IsDefault()
 	{
-		return !Compressed() && !Shared() && !Indexed() && !Cacheable() && !Pinned() && !Locked() && !Hidden() && !Archived() && Kind() == AnchorMode.None;
+		return !MoveToScreen() && !MoveBy() && !SetPosition() && !SetSize() && !Pinned() && !Unpinned() && !Hidden() && !Shown() && Kind() == AnchorMode.None;
 	}
 
 	/// <summary>
@@ -607,44 +607,44 @@ public sealed class CacheRule
 		TagsEnabled(other.TagsEnabled());
 		TagsIsRegex(other.TagsIsRegex());
 		TagsPattern(other.TagsPattern());
-		AgeEnabled(other.AgeEnabled());
-		MinimumAge(other.MinimumAge());
-		LimitsEnabled(other.LimitsEnabled());
-		ThumbWidth(other.ThumbWidth());
-		ThumbHeight(other.ThumbHeight());
-		MaxWidth(other.MaxWidth());
-		MaxHeight(other.MaxHeight());
-		NoStore(other.NoStore());
-		NoCache(other.NoCache());
+		ScreenEnabled(other.ScreenEnabled());
+		Screen(other.Screen());
+		BoundsEnabled(other.BoundsEnabled());
+		X(other.X());
+		Y(other.Y());
+		Width(other.Width());
+		Height(other.Height());
+		IsMinimized(other.IsMinimized());
+		IsMaximized(other.IsMaximized());
 		MustRevalidate(other.MustRevalidate());
 		IsPrivate(other.IsPrivate());
 		Kind(other.Kind());
 		Pinned(other.Pinned());
-		Locked(other.Locked());
+		Unpinned(other.Unpinned());
 		Hidden(other.Hidden());
-		Archived(other.Archived());
-		Compressed(other.Compressed());
-		Priority(other.Priority());
-		Shared(other.Shared());
-		RetainDays(other.RetainDays());
-		RetainCount(other.RetainCount());
-		Indexed(other.Indexed());
-		Depth(other.Depth());
-		Weight(other.Weight());
-		Cacheable(other.Cacheable());
+		Shown(other.Shown());
+		MoveToScreen(other.MoveToScreen());
+		TargetScreen(other.TargetScreen());
+		MoveBy(other.MoveBy());
 		OffsetX(other.OffsetX());
 		OffsetY(other.OffsetY());
-		HasSnapshot(other.HasSnapshot());
-		Frozen(other.Frozen());
-		Sealed(other.Sealed());
-		Tracked(other.Tracked());
-		Verified(other.Verified());
-		Comment(other.Comment());
+		SetPosition(other.SetPosition());
+		TargetX(other.TargetX());
+		TargetY(other.TargetY());
+		SetSize(other.SetSize());
+		TargetWidth(other.TargetWidth());
+		TargetHeight(other.TargetHeight());
+		HotkeyEnabled(other.HotkeyEnabled());
+		HotkeyAlt(other.HotkeyAlt());
+		HotkeyWin(other.HotkeyWin());
+		HotkeyCtrl(other.HotkeyCtrl());
+		HotkeyShift(other.HotkeyShift());
+		HotkeyKey(other.HotkeyKey());
 	}
 
 	/// <summary>
 	/// Name matching is always turned on. Every pattern is set up as a wildcard, not a regex.
-	/// Label, Pinned, Locked, Hidden, Archived, the retain values and the snapshot fields are not
+	/// Label, Pinned, Unpinned, Hidden, Shown, the offset values and the hotkey fields are not
 	/// touched and keep whatever this instance already held.
 	/// </summary>
 	public void Initialize(PageRule rule, bool matchPath, bool matchAuthor, bool matchTags)
@@ -661,87 +661,87 @@ public sealed class CacheRule
 		TagsEnabled(matchTags);
 		TagsIsRegex(false);
 		TagsPattern(rule.Tags());
-		AgeEnabled(false);
-		MinimumAge(rule.Placement().Screen());
-		NoStore(false);
-		NoCache(false);
+		ScreenEnabled(false);
+		Screen(rule.Placement().Screen());
+		IsMinimized(false);
+		IsMaximized(false);
 		// MustRevalidate and IsPrivate are both derived from the same value, so after Initialize
 		// they are always equal.
 		MustRevalidate(!rule.IsHidden());
 		IsPrivate(!rule.IsHidden());
-		LimitsEnabled(false);
-		Shared(false);
-		// IsMaximized() takes precedence over IsMinimized(): when IsMaximized() is true the snapped
-		// placement is used whatever IsMinimized() returns.
+		BoundsEnabled(false);
+		MoveBy(false);
+		// IsMaximized() takes precedence over IsMinimized(): when IsMaximized() is true the
+		// maximized placement is used whatever IsMinimized() returns.
 		if (!rule.IsMaximized())
 		{
 			if (rule.IsMinimized())
 			{
-				ApplyDockedPlacement(rule);
+				ApplyMinimizedPlacement(rule);
 			}
 			else
 			{
-				ApplyDefaultPlacement(rule);
+				ApplyNormalPlacement(rule);
 			}
 		}
 		else
 		{
-			ApplySnappedPlacement(rule);
+			ApplyMaximizedPlacement(rule);
 		}
-		// Clamping runs after the placement step because each placement copies offsets straight
+		// Clamping runs after the placement step because each placement copies the size straight
 		// from the rule and may set negative values. Example: -12 becomes 0, while 5 stays 5.
-		if (OffsetX() < 0)
+		if (TargetWidth() < 0)
 		{
-			OffsetX(0);
+			TargetWidth(0);
 		}
-		if (OffsetY() < 0)
+		if (TargetHeight() < 0)
 		{
-			OffsetY(0);
+			TargetHeight(0);
 		}
 	}
 
-	private void ApplyDefaultPlacement(PageRule rule)
+	private void ApplyNormalPlacement(PageRule rule)
 	{
 		Kind(AnchorMode.None);
-		Compressed(false);
-		Priority(rule.Placement().Screen());
-		Indexed(true);
-		Depth(rule.Placement().X());
-		Weight(rule.Placement().Y());
-		Cacheable(true);
-		OffsetX(rule.Placement().Width());
-		OffsetY(rule.Placement().Height());
+		MoveToScreen(false);
+		TargetScreen(rule.Placement().Screen());
+		SetPosition(true);
+		TargetX(rule.Placement().X());
+		TargetY(rule.Placement().Y());
+		SetSize(true);
+		TargetWidth(rule.Placement().Width());
+		TargetHeight(rule.Placement().Height());
 	}
 
-	private void ApplySnappedPlacement(PageRule rule)
+	private void ApplyMaximizedPlacement(PageRule rule)
 	{
 		Kind(AnchorMode.Maximized);
-		Compressed(true);
-		Priority(rule.Placement().Screen());
-		Indexed(false);
-		Depth(rule.Placement().NormalX());
-		Weight(rule.Placement().NormalY());
-		Cacheable(false);
-		OffsetX(rule.Placement().NormalWidth());
-		OffsetY(rule.Placement().NormalHeight());
+		MoveToScreen(true);
+		TargetScreen(rule.Placement().Screen());
+		SetPosition(false);
+		TargetX(rule.Placement().NormalX());
+		TargetY(rule.Placement().NormalY());
+		SetSize(false);
+		TargetWidth(rule.Placement().NormalWidth());
+		TargetHeight(rule.Placement().NormalHeight());
 	}
 
-	private void ApplyDockedPlacement(PageRule rule)
+	private void ApplyMinimizedPlacement(PageRule rule)
 	{
 		Kind(AnchorMode.Minimized);
-		Compressed(false);
-		Priority(rule.Placement().Screen());
-		Indexed(false);
-		Depth(rule.Placement().NormalX());
-		Weight(rule.Placement().NormalY());
-		Cacheable(false);
-		OffsetX(rule.Placement().NormalWidth());
-		OffsetY(rule.Placement().NormalHeight());
+		MoveToScreen(false);
+		TargetScreen(rule.Placement().Screen());
+		SetPosition(false);
+		TargetX(rule.Placement().NormalX());
+		TargetY(rule.Placement().NormalY());
+		SetSize(false);
+		TargetWidth(rule.Placement().NormalWidth());
+		TargetHeight(rule.Placement().NormalHeight());
 	}
 
 	/// <summary>
-	/// Conditions appear in the order name, path, tags, author, age, limits, which is not the field
-	/// order. The separator string goes only between entries, never before the first.
+	/// Conditions appear in the order name, path, tags, author, screen, bounds, which is not the
+	/// field order. The separator string goes only between entries, never before the first.
 	/// </summary>
 	public string Describe()
 	{
@@ -791,7 +791,7 @@ public sealed class CacheRule
 			});
 			hasPrevious = true;
 		}
-		if (AgeEnabled())
+		if (ScreenEnabled())
 		{
 			if (hasPrevious)
 			{
@@ -799,30 +799,30 @@ public sealed class CacheRule
 			}
 			builder.AppendFormat(StringTable.GetString(1296104910), new object[]
 			{
-				this.MinimumAge()
+				this.Screen()
 			});
 			hasPrevious = true;
 		}
-		if (LimitsEnabled())
+		if (BoundsEnabled())
 		{
 			if (hasPrevious)
 			{
 				builder.Append(StringTable.GetString(1296104836));
 			}
-			// Only the limits entry is formatted with the invariant culture. The other numbers
+			// Only the bounds entry is formatted with the invariant culture. The other numbers
 			// follow the current culture.
 			builder.AppendFormat(CultureInfo.InvariantCulture, StringTable.GetString(1296104896), new object[]
 			{
-				this.ThumbWidth(),
-				this.ThumbHeight(),
-				this.MaxWidth(),
-				this.MaxHeight()
+				this.X(),
+				this.Y(),
+				this.Width(),
+				this.Height()
 			});
 			hasPrevious = true;
 		}
 		// The state group is bracketed by an opening and a closing string and has its own
 		// separator flag, so entries inside it are joined independently of the outer list.
-		if (MustRevalidate() || NoCache() || NoStore() || IsPrivate())
+		if (MustRevalidate() || IsMaximized() || IsMinimized() || IsPrivate())
 		{
 			if (hasPrevious)
 			{
@@ -830,12 +830,12 @@ public sealed class CacheRule
 			}
 			builder.Append(StringTable.GetString(1296104934));
 			bool hasState = false;
-			if (NoStore())
+			if (IsMinimized())
 			{
 				builder.Append(StringTable.GetString(1296104731));
 				hasState = true;
 			}
-			if (NoCache())
+			if (IsMaximized())
 			{
 				if (hasState)
 				{
@@ -864,11 +864,11 @@ public sealed class CacheRule
 			builder.Append(StringTable.GetString(1296104756));
 		}
 		builder.Append(this.DescribeTriggers());
-		if (HasSnapshot())
+		if (HotkeyEnabled())
 		{
 			builder.AppendFormat(StringTable.GetString(1296104748), new object[]
 			{
-				this.CreateSnapshot()
+				this.CreateHotkey()
 			});
 		}
 		return builder.ToString();
@@ -898,7 +898,7 @@ public sealed class CacheRule
 		{
 			stringBuilder.Append(StringTable.GetString(1296104831));
 		}
-		if (this.Locked())
+		if (this.Unpinned())
 		{
 			stringBuilder.Append(StringTable.GetString(1296104820));
 		}
@@ -906,23 +906,23 @@ public sealed class CacheRule
 		{
 			stringBuilder.Append(StringTable.GetString(1296104809));
 		}
-		if (this.Archived())
+		if (this.Shown())
 		{
 			stringBuilder.Append(StringTable.GetString(1296104606));
 		}
-		if (this.Compressed())
+		if (this.MoveToScreen())
 		{
 			stringBuilder.Append(StringTable.GetString(1296104595));
 		}
-		if (this.Indexed())
+		if (this.SetPosition())
 		{
 			stringBuilder.Append(StringTable.GetString(1296104584));
 		}
-		if (this.Cacheable())
+		if (this.SetSize())
 		{
 			stringBuilder.Append(StringTable.GetString(1296104637));
 		}
-		if (this.Shared())
+		if (this.MoveBy())
 		{
 			stringBuilder.Append(StringTable.GetString(1296104626));
 		}
@@ -1067,7 +1067,7 @@ public sealed class CacheRule
 	public void WriteTo(BinaryWriter writer)
 	{
 		// BinaryWriter.Write(string) throws on null, so null strings are written as empty. A null
-		// Label, pattern or Comment therefore reads back as an empty string.
+		// Label, pattern or HotkeyKey therefore reads back as an empty string.
 		if (string.IsNullOrEmpty(this.Label()))
 		{
 			writer.Write(string.Empty);
@@ -1116,15 +1116,15 @@ public sealed class CacheRule
 		{
 			writer.Write(this.TagsPattern());
 		}
-		writer.Write(this.AgeEnabled());
-		writer.Write(this.MinimumAge());
-		writer.Write(this.LimitsEnabled());
-		writer.Write(this.ThumbWidth());
-		writer.Write(this.ThumbHeight());
-		writer.Write(this.MaxWidth());
-		writer.Write(this.MaxHeight());
-		writer.Write(this.NoStore());
-		writer.Write(this.NoCache());
+		writer.Write(this.ScreenEnabled());
+		writer.Write(this.Screen());
+		writer.Write(this.BoundsEnabled());
+		writer.Write(this.X());
+		writer.Write(this.Y());
+		writer.Write(this.Width());
+		writer.Write(this.Height());
+		writer.Write(this.IsMinimized());
+		writer.Write(this.IsMaximized());
 		writer.Write(this.MustRevalidate());
 		writer.Write(this.IsPrivate());
 		// AnchorMode is stored as a fixed number rather than its enum value, so the file does not
@@ -1148,32 +1148,32 @@ public sealed class CacheRule
 		}
 		writer.Write(kind);
 		writer.Write(this.Pinned());
-		writer.Write(this.Locked());
+		writer.Write(this.Unpinned());
 		writer.Write(this.Hidden());
-		writer.Write(this.Archived());
-		writer.Write(this.Compressed());
-		writer.Write(this.Priority());
-		writer.Write(this.Shared());
-		writer.Write(this.RetainDays());
-		writer.Write(this.RetainCount());
-		writer.Write(this.Indexed());
-		writer.Write(this.Depth());
-		writer.Write(this.Weight());
-		writer.Write(this.Cacheable());
+		writer.Write(this.Shown());
+		writer.Write(this.MoveToScreen());
+		writer.Write(this.TargetScreen());
+		writer.Write(this.MoveBy());
 		writer.Write(this.OffsetX());
 		writer.Write(this.OffsetY());
-		writer.Write(this.HasSnapshot());
-		writer.Write(this.Frozen());
-		writer.Write(this.Sealed());
-		writer.Write(this.Tracked());
-		writer.Write(this.Verified());
-		if (string.IsNullOrEmpty(this.Comment()))
+		writer.Write(this.SetPosition());
+		writer.Write(this.TargetX());
+		writer.Write(this.TargetY());
+		writer.Write(this.SetSize());
+		writer.Write(this.TargetWidth());
+		writer.Write(this.TargetHeight());
+		writer.Write(this.HotkeyEnabled());
+		writer.Write(this.HotkeyAlt());
+		writer.Write(this.HotkeyWin());
+		writer.Write(this.HotkeyCtrl());
+		writer.Write(this.HotkeyShift());
+		if (string.IsNullOrEmpty(this.HotkeyKey()))
 		{
 			writer.Write(string.Empty);
 		}
 		else
 		{
-			writer.Write(this.Comment());
+			writer.Write(this.HotkeyKey());
 		}
 	}
 
@@ -1197,15 +1197,15 @@ public sealed class CacheRule
 		this.TagsEnabled(reader.ReadBoolean());
 		this.TagsIsRegex(reader.ReadBoolean());
 		this.TagsPattern(reader.ReadString());
-		this.AgeEnabled(reader.ReadBoolean());
-		this.MinimumAge(reader.ReadInt32());
-		this.LimitsEnabled(reader.ReadBoolean());
-		this.ThumbWidth(reader.ReadInt32());
-		this.ThumbHeight(reader.ReadInt32());
-		this.MaxWidth(reader.ReadInt32());
-		this.MaxHeight(reader.ReadInt32());
-		this.NoStore(reader.ReadBoolean());
-		this.NoCache(reader.ReadBoolean());
+		this.ScreenEnabled(reader.ReadBoolean());
+		this.Screen(reader.ReadInt32());
+		this.BoundsEnabled(reader.ReadBoolean());
+		this.X(reader.ReadInt32());
+		this.Y(reader.ReadInt32());
+		this.Width(reader.ReadInt32());
+		this.Height(reader.ReadInt32());
+		this.IsMinimized(reader.ReadBoolean());
+		this.IsMaximized(reader.ReadBoolean());
 		this.MustRevalidate(reader.ReadBoolean());
 		this.IsPrivate(reader.ReadBoolean());
 		int kind = reader.ReadInt32();
@@ -1227,26 +1227,26 @@ public sealed class CacheRule
 			break;
 		}
 		this.Pinned(reader.ReadBoolean());
-		this.Locked(reader.ReadBoolean());
+		this.Unpinned(reader.ReadBoolean());
 		this.Hidden(reader.ReadBoolean());
-		this.Archived(reader.ReadBoolean());
-		this.Compressed(reader.ReadBoolean());
-		this.Priority(reader.ReadInt32());
-		this.Shared(reader.ReadBoolean());
-		this.RetainDays(reader.ReadInt32());
-		this.RetainCount(reader.ReadInt32());
-		this.Indexed(reader.ReadBoolean());
-		this.Depth(reader.ReadInt32());
-		this.Weight(reader.ReadInt32());
-		this.Cacheable(reader.ReadBoolean());
+		this.Shown(reader.ReadBoolean());
+		this.MoveToScreen(reader.ReadBoolean());
+		this.TargetScreen(reader.ReadInt32());
+		this.MoveBy(reader.ReadBoolean());
 		this.OffsetX(reader.ReadInt32());
 		this.OffsetY(reader.ReadInt32());
-		this.HasSnapshot(reader.ReadBoolean());
-		this.Frozen(reader.ReadBoolean());
-		this.Sealed(reader.ReadBoolean());
-		this.Tracked(reader.ReadBoolean());
-		this.Verified(reader.ReadBoolean());
-		this.Comment(reader.ReadString());
+		this.SetPosition(reader.ReadBoolean());
+		this.TargetX(reader.ReadInt32());
+		this.TargetY(reader.ReadInt32());
+		this.SetSize(reader.ReadBoolean());
+		this.TargetWidth(reader.ReadInt32());
+		this.TargetHeight(reader.ReadInt32());
+		this.HotkeyEnabled(reader.ReadBoolean());
+		this.HotkeyAlt(reader.ReadBoolean());
+		this.HotkeyWin(reader.ReadBoolean());
+		this.HotkeyCtrl(reader.ReadBoolean());
+		this.HotkeyShift(reader.ReadBoolean());
+		this.HotkeyKey(reader.ReadString());
 		// Matchers are rebuilt from the loaded patterns and flags. A pattern that fails to compile
 		// leaves its matcher null, so the matching Matches method returns false instead of
 		// throwing.

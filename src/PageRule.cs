@@ -59,7 +59,7 @@ public sealed class PageRule
 
 	/// <summary>
 	/// Applies the rule's actions: the state, the screen, the position, the size, the move by the
-	/// Shared pair, topmost (Pinned on, Locked off) and visibility (Hidden hides, Archived shows).
+	/// offset pair, topmost (Pinned on, Unpinned off) and visibility (Hidden hides, Shown shows).
 	/// What the window was before is kept for Undo.
 	/// </summary>
 	public void Apply(CacheRule rule)
@@ -76,16 +76,16 @@ public sealed class PageRule
 			case AnchorMode.Minimized: window.State(FormWindowState.Minimized); break;
 			case AnchorMode.Maximized: window.State(FormWindowState.Maximized); break;
 		}
-		if (rule.Compressed()) { window.Screen(rule.Priority()); }
+		if (rule.MoveToScreen()) { window.Screen(rule.TargetScreen()); }
 		Rectangle bounds = window.Bounds();
-		if (rule.Indexed()) { bounds.Location = new Point(rule.Depth(), rule.Weight()); }
-		if (rule.Cacheable()) { bounds.Size = new Size(rule.OffsetX(), rule.OffsetY()); }
-		if (rule.Shared()) { bounds.Offset(rule.RetainDays(), rule.RetainCount()); }
+		if (rule.SetPosition()) { bounds.Location = new Point(rule.TargetX(), rule.TargetY()); }
+		if (rule.SetSize()) { bounds.Size = new Size(rule.TargetWidth(), rule.TargetHeight()); }
+		if (rule.MoveBy()) { bounds.Offset(rule.OffsetX(), rule.OffsetY()); }
 		window.Bounds(bounds);
 		if (rule.Pinned()) { window.Topmost(true); }
-		if (rule.Locked()) { window.Topmost(false); }
+		if (rule.Unpinned()) { window.Topmost(false); }
 		if (rule.Hidden()) { window.Visible(false); }
-		if (rule.Archived()) { window.Visible(true); }
+		if (rule.Shown()) { window.Visible(true); }
 	}
 
 	/// <summary>

@@ -13,10 +13,10 @@ public sealed partial class PageSettingsForm : Form
 	private TextBox nameTextBox;
 	private TextBox pathTextBox;
 	private TextBox authorTextBox;
-	private NumericUpDown depthUpDown;
-	private NumericUpDown weightUpDown;
-	private NumericUpDown offsetXUpDown;
-	private NumericUpDown offsetYUpDown;
+	private NumericUpDown targetXUpDown;
+	private NumericUpDown targetYUpDown;
+	private NumericUpDown targetWidthUpDown;
+	private NumericUpDown targetHeightUpDown;
 	private CheckBox nameCheckBox;
 	private CheckBox pathCheckBox;
 	private CheckBox authorCheckBox;
@@ -26,35 +26,35 @@ public sealed partial class PageSettingsForm : Form
 	/// <summary>
 	/// Range -15 to 15; MarkInvalidValues reads this value as a screen index.
 	/// </summary>
-	private NumericUpDown priorityUpDown;
+	private NumericUpDown targetScreenUpDown;
 	private Button cancelButton;
 	private Button okButton;
 	private Button loadButton;
 	private CheckBox mustRevalidateCheckBox;
 	private CheckBox privateCheckBox;
-	private CheckBox indexedCheckBox;
-	private CheckBox cacheableCheckBox;
+	private CheckBox setPositionCheckBox;
+	private CheckBox setSizeCheckBox;
 	private Button applyButton;
 	private GroupBox labelGroupBox;
 	private GroupBox matchGroupBox;
-	private CheckBox noStoreCheckBox;
-	private CheckBox noCacheCheckBox;
-	private NumericUpDown minimumAgeUpDown;
-	private CheckBox ageCheckBox;
-	private NumericUpDown maxWidthUpDown;
-	private NumericUpDown thumbWidthUpDown;
-	private GroupBox cacheGroupBox;
-	private NumericUpDown thumbHeightUpDown;
-	private NumericUpDown maxHeightUpDown;
-	private CheckBox limitsCheckBox;
+	private CheckBox isMinimizedCheckBox;
+	private CheckBox isMaximizedCheckBox;
+	private NumericUpDown screenUpDown;
+	private CheckBox screenCheckBox;
+	private NumericUpDown widthUpDown;
+	private NumericUpDown xUpDown;
+	private GroupBox windowGroupBox;
+	private NumericUpDown yUpDown;
+	private NumericUpDown heightUpDown;
+	private CheckBox boundsCheckBox;
 	private GroupBox kindGroupBox;
-	private CheckBox compressedCheckBox;
+	private CheckBox moveToScreenCheckBox;
 	private GroupBox placementGroupBox;
-	private NumericUpDown retainCountUpDown;
-	private NumericUpDown retainDaysUpDown;
-	private CheckBox sharedCheckBox;
+	private NumericUpDown offsetYUpDown;
+	private NumericUpDown offsetXUpDown;
+	private CheckBox moveByCheckBox;
 	private Label placementScreenLabel;
-	private Label cacheScreenLabel;
+	private Label windowScreenLabel;
 	private StatusStrip statusStrip;
 	private ToolStripStatusLabel statusLabel;
 	private Button testButton;
@@ -63,23 +63,23 @@ public sealed partial class PageSettingsForm : Form
 	private RadioButton minimizedRadioButton;
 	private RadioButton normalRadioButton;
 	private GroupBox hotkeyGroupBox;
-	private CheckBox sealedCheckBox;
+	private CheckBox winCheckBox;
 	/// <summary>
 	/// DropDownList stops free typing, so only names loaded from AppHost.GetSupportedKeys() can be chosen.
 	/// </summary>
 	private ComboBox keyComboBox;
-	private CheckBox frozenCheckBox;
-	private CheckBox snapshotCheckBox;
-	private CheckBox trackedCheckBox;
-	private CheckBox verifiedCheckBox;
+	private CheckBox altCheckBox;
+	private CheckBox hotkeyCheckBox;
+	private CheckBox ctrlCheckBox;
+	private CheckBox shiftCheckBox;
 	private CheckBox tagsCheckBox;
 	private CheckBox tagsRegexCheckBox;
 	private TextBox tagsTextBox;
 	private GroupBox flagsGroupBox;
 	private CheckBox pinnedCheckBox;
-	private CheckBox lockedCheckBox;
+	private CheckBox unpinnedCheckBox;
 	private CheckBox hiddenCheckBox;
-	private CheckBox archivedCheckBox;
+	private CheckBox shownCheckBox;
 
 	/// <summary>
 	/// The designer ranges here limit what LoadRule may assign. Only boxes wired to OnOptionChanged
@@ -93,84 +93,84 @@ public sealed partial class PageSettingsForm : Form
 		nameTextBox = new System.Windows.Forms.TextBox();
 		pathTextBox = new System.Windows.Forms.TextBox();
 		authorTextBox = new System.Windows.Forms.TextBox();
-		depthUpDown = new System.Windows.Forms.NumericUpDown();
-		weightUpDown = new System.Windows.Forms.NumericUpDown();
-		offsetXUpDown = new System.Windows.Forms.NumericUpDown();
-		offsetYUpDown = new System.Windows.Forms.NumericUpDown();
+		targetXUpDown = new System.Windows.Forms.NumericUpDown();
+		targetYUpDown = new System.Windows.Forms.NumericUpDown();
+		targetWidthUpDown = new System.Windows.Forms.NumericUpDown();
+		targetHeightUpDown = new System.Windows.Forms.NumericUpDown();
 		nameCheckBox = new System.Windows.Forms.CheckBox();
 		pathCheckBox = new System.Windows.Forms.CheckBox();
 		authorCheckBox = new System.Windows.Forms.CheckBox();
 		nameRegexCheckBox = new System.Windows.Forms.CheckBox();
 		pathRegexCheckBox = new System.Windows.Forms.CheckBox();
 		authorRegexCheckBox = new System.Windows.Forms.CheckBox();
-		priorityUpDown = new System.Windows.Forms.NumericUpDown();
+		targetScreenUpDown = new System.Windows.Forms.NumericUpDown();
 		cancelButton = new System.Windows.Forms.Button();
 		okButton = new System.Windows.Forms.Button();
 		mustRevalidateCheckBox = new System.Windows.Forms.CheckBox();
 		privateCheckBox = new System.Windows.Forms.CheckBox();
-		indexedCheckBox = new System.Windows.Forms.CheckBox();
-		cacheableCheckBox = new System.Windows.Forms.CheckBox();
+		setPositionCheckBox = new System.Windows.Forms.CheckBox();
+		setSizeCheckBox = new System.Windows.Forms.CheckBox();
 		applyButton = new System.Windows.Forms.Button();
 		labelGroupBox = new System.Windows.Forms.GroupBox();
 		matchGroupBox = new System.Windows.Forms.GroupBox();
 		tagsCheckBox = new System.Windows.Forms.CheckBox();
 		tagsRegexCheckBox = new System.Windows.Forms.CheckBox();
 		tagsTextBox = new System.Windows.Forms.TextBox();
-		minimumAgeUpDown = new System.Windows.Forms.NumericUpDown();
-		ageCheckBox = new System.Windows.Forms.CheckBox();
-		noStoreCheckBox = new System.Windows.Forms.CheckBox();
-		noCacheCheckBox = new System.Windows.Forms.CheckBox();
-		maxWidthUpDown = new System.Windows.Forms.NumericUpDown();
-		thumbWidthUpDown = new System.Windows.Forms.NumericUpDown();
-		cacheScreenLabel = new System.Windows.Forms.Label();
-		thumbHeightUpDown = new System.Windows.Forms.NumericUpDown();
-		maxHeightUpDown = new System.Windows.Forms.NumericUpDown();
-		limitsCheckBox = new System.Windows.Forms.CheckBox();
-		cacheGroupBox = new System.Windows.Forms.GroupBox();
+		screenUpDown = new System.Windows.Forms.NumericUpDown();
+		screenCheckBox = new System.Windows.Forms.CheckBox();
+		isMinimizedCheckBox = new System.Windows.Forms.CheckBox();
+		isMaximizedCheckBox = new System.Windows.Forms.CheckBox();
+		widthUpDown = new System.Windows.Forms.NumericUpDown();
+		xUpDown = new System.Windows.Forms.NumericUpDown();
+		windowScreenLabel = new System.Windows.Forms.Label();
+		yUpDown = new System.Windows.Forms.NumericUpDown();
+		heightUpDown = new System.Windows.Forms.NumericUpDown();
+		boundsCheckBox = new System.Windows.Forms.CheckBox();
+		windowGroupBox = new System.Windows.Forms.GroupBox();
 		kindGroupBox = new System.Windows.Forms.GroupBox();
 		noneRadioButton = new System.Windows.Forms.RadioButton();
 		normalRadioButton = new System.Windows.Forms.RadioButton();
 		maximizedRadioButton = new System.Windows.Forms.RadioButton();
 		minimizedRadioButton = new System.Windows.Forms.RadioButton();
-		compressedCheckBox = new System.Windows.Forms.CheckBox();
+		moveToScreenCheckBox = new System.Windows.Forms.CheckBox();
 		placementGroupBox = new System.Windows.Forms.GroupBox();
 		placementScreenLabel = new System.Windows.Forms.Label();
-		retainCountUpDown = new System.Windows.Forms.NumericUpDown();
-		retainDaysUpDown = new System.Windows.Forms.NumericUpDown();
-		sharedCheckBox = new System.Windows.Forms.CheckBox();
+		offsetYUpDown = new System.Windows.Forms.NumericUpDown();
+		offsetXUpDown = new System.Windows.Forms.NumericUpDown();
+		moveByCheckBox = new System.Windows.Forms.CheckBox();
 		loadButton = new System.Windows.Forms.Button();
 		statusStrip = new System.Windows.Forms.StatusStrip();
 		statusLabel = new System.Windows.Forms.ToolStripStatusLabel();
 		testButton = new System.Windows.Forms.Button();
 		hotkeyGroupBox = new System.Windows.Forms.GroupBox();
-		sealedCheckBox = new System.Windows.Forms.CheckBox();
+		winCheckBox = new System.Windows.Forms.CheckBox();
 		keyComboBox = new System.Windows.Forms.ComboBox();
-		frozenCheckBox = new System.Windows.Forms.CheckBox();
-		snapshotCheckBox = new System.Windows.Forms.CheckBox();
-		trackedCheckBox = new System.Windows.Forms.CheckBox();
-		verifiedCheckBox = new System.Windows.Forms.CheckBox();
+		altCheckBox = new System.Windows.Forms.CheckBox();
+		hotkeyCheckBox = new System.Windows.Forms.CheckBox();
+		ctrlCheckBox = new System.Windows.Forms.CheckBox();
+		shiftCheckBox = new System.Windows.Forms.CheckBox();
 		flagsGroupBox = new System.Windows.Forms.GroupBox();
 		hiddenCheckBox = new System.Windows.Forms.CheckBox();
-		archivedCheckBox = new System.Windows.Forms.CheckBox();
+		shownCheckBox = new System.Windows.Forms.CheckBox();
 		pinnedCheckBox = new System.Windows.Forms.CheckBox();
-		lockedCheckBox = new System.Windows.Forms.CheckBox();
-		((System.ComponentModel.ISupportInitialize)(depthUpDown)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(weightUpDown)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(offsetXUpDown)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(offsetYUpDown)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(priorityUpDown)).BeginInit();
+		unpinnedCheckBox = new System.Windows.Forms.CheckBox();
+		((System.ComponentModel.ISupportInitialize)(targetXUpDown)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(targetYUpDown)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(targetWidthUpDown)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(targetHeightUpDown)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(targetScreenUpDown)).BeginInit();
 		labelGroupBox.SuspendLayout();
 		matchGroupBox.SuspendLayout();
-		((System.ComponentModel.ISupportInitialize)(minimumAgeUpDown)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(maxWidthUpDown)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(thumbWidthUpDown)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(thumbHeightUpDown)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(maxHeightUpDown)).BeginInit();
-		cacheGroupBox.SuspendLayout();
+		((System.ComponentModel.ISupportInitialize)(screenUpDown)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(widthUpDown)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(xUpDown)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(yUpDown)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(heightUpDown)).BeginInit();
+		windowGroupBox.SuspendLayout();
 		kindGroupBox.SuspendLayout();
 		placementGroupBox.SuspendLayout();
-		((System.ComponentModel.ISupportInitialize)(retainCountUpDown)).BeginInit();
-		((System.ComponentModel.ISupportInitialize)(retainDaysUpDown)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(offsetYUpDown)).BeginInit();
+		((System.ComponentModel.ISupportInitialize)(offsetXUpDown)).BeginInit();
 		statusStrip.SuspendLayout();
 		hotkeyGroupBox.SuspendLayout();
 		flagsGroupBox.SuspendLayout();
@@ -218,67 +218,67 @@ public sealed partial class PageSettingsForm : Form
 		authorTextBox.Size = new System.Drawing.Size(399, 20);
 		authorTextBox.TabIndex = 7;
 		// 
-		// depthUpDown
+		// targetXUpDown
 		// 
-		depthUpDown.Location = new System.Drawing.Point(154, 45);
-		depthUpDown.Maximum = new decimal(new int[] {
+		targetXUpDown.Location = new System.Drawing.Point(154, 45);
+		targetXUpDown.Maximum = new decimal(new int[] {
 								100000,
 								0,
 								0,
 								0});
-		depthUpDown.Minimum = new decimal(new int[] {
+		targetXUpDown.Minimum = new decimal(new int[] {
 								100000,
 								0,
 								0,
 								-2147483648});
-		depthUpDown.Name = StringTable.GetString(1296075860);
-		depthUpDown.Size = new System.Drawing.Size(60, 20);
-		depthUpDown.TabIndex = 7;
-		depthUpDown.ValueChanged += new System.EventHandler(OnValueChanged);
+		targetXUpDown.Name = StringTable.GetString(1296075860);
+		targetXUpDown.Size = new System.Drawing.Size(60, 20);
+		targetXUpDown.TabIndex = 7;
+		targetXUpDown.ValueChanged += new System.EventHandler(OnValueChanged);
 		// 
-		// weightUpDown
+		// targetYUpDown
 		// 
-		weightUpDown.Location = new System.Drawing.Point(220, 45);
-		weightUpDown.Maximum = new decimal(new int[] {
+		targetYUpDown.Location = new System.Drawing.Point(220, 45);
+		targetYUpDown.Maximum = new decimal(new int[] {
 								100000,
 								0,
 								0,
 								0});
-		weightUpDown.Minimum = new decimal(new int[] {
+		targetYUpDown.Minimum = new decimal(new int[] {
 								100000,
 								0,
 								0,
 								-2147483648});
-		weightUpDown.Name = StringTable.GetString(1296075895);
-		weightUpDown.Size = new System.Drawing.Size(60, 20);
-		weightUpDown.TabIndex = 8;
-		weightUpDown.ValueChanged += new System.EventHandler(OnValueChanged);
+		targetYUpDown.Name = StringTable.GetString(1296075895);
+		targetYUpDown.Size = new System.Drawing.Size(60, 20);
+		targetYUpDown.TabIndex = 8;
+		targetYUpDown.ValueChanged += new System.EventHandler(OnValueChanged);
 		// 
-		// offsetXUpDown
+		// targetWidthUpDown
 		// 
-		offsetXUpDown.Location = new System.Drawing.Point(154, 71);
-		offsetXUpDown.Maximum = new decimal(new int[] {
+		targetWidthUpDown.Location = new System.Drawing.Point(154, 71);
+		targetWidthUpDown.Maximum = new decimal(new int[] {
 								100000,
 								0,
 								0,
 								0});
-		offsetXUpDown.Name = StringTable.GetString(1296075674);
-		offsetXUpDown.Size = new System.Drawing.Size(60, 20);
-		offsetXUpDown.TabIndex = 10;
-		offsetXUpDown.ValueChanged += new System.EventHandler(OnValueChanged);
+		targetWidthUpDown.Name = StringTable.GetString(1296075674);
+		targetWidthUpDown.Size = new System.Drawing.Size(60, 20);
+		targetWidthUpDown.TabIndex = 10;
+		targetWidthUpDown.ValueChanged += new System.EventHandler(OnValueChanged);
 		// 
-		// offsetYUpDown
+		// targetHeightUpDown
 		// 
-		offsetYUpDown.Location = new System.Drawing.Point(220, 71);
-		offsetYUpDown.Maximum = new decimal(new int[] {
+		targetHeightUpDown.Location = new System.Drawing.Point(220, 71);
+		targetHeightUpDown.Maximum = new decimal(new int[] {
 								100000,
 								0,
 								0,
 								0});
-		offsetYUpDown.Name = StringTable.GetString(1296075649);
-		offsetYUpDown.Size = new System.Drawing.Size(60, 20);
-		offsetYUpDown.TabIndex = 11;
-		offsetYUpDown.ValueChanged += new System.EventHandler(OnValueChanged);
+		targetHeightUpDown.Name = StringTable.GetString(1296075649);
+		targetHeightUpDown.Size = new System.Drawing.Size(60, 20);
+		targetHeightUpDown.TabIndex = 11;
+		targetHeightUpDown.ValueChanged += new System.EventHandler(OnValueChanged);
 		// 
 		// nameCheckBox
 		// 
@@ -346,23 +346,23 @@ public sealed partial class PageSettingsForm : Form
 		authorRegexCheckBox.Text = StringTable.GetString(1296075625);
 		authorRegexCheckBox.UseVisualStyleBackColor = true;
 		// 
-		// priorityUpDown
+		// targetScreenUpDown
 		// 
-		priorityUpDown.Location = new System.Drawing.Point(154, 19);
-		priorityUpDown.Maximum = new decimal(new int[] {
+		targetScreenUpDown.Location = new System.Drawing.Point(154, 19);
+		targetScreenUpDown.Maximum = new decimal(new int[] {
 								15,
 								0,
 								0,
 								0});
-		priorityUpDown.Minimum = new decimal(new int[] {
+		targetScreenUpDown.Minimum = new decimal(new int[] {
 								15,
 								0,
 								0,
 								-2147483648});
-		priorityUpDown.Name = StringTable.GetString(1296075479);
-		priorityUpDown.Size = new System.Drawing.Size(60, 20);
-		priorityUpDown.TabIndex = 1;
-		priorityUpDown.ValueChanged += new System.EventHandler(OnValueChanged);
+		targetScreenUpDown.Name = StringTable.GetString(1296075479);
+		targetScreenUpDown.Size = new System.Drawing.Size(60, 20);
+		targetScreenUpDown.TabIndex = 1;
+		targetScreenUpDown.ValueChanged += new System.EventHandler(OnValueChanged);
 		// 
 		// cancelButton
 		// 
@@ -406,27 +406,27 @@ public sealed partial class PageSettingsForm : Form
 		privateCheckBox.Text = StringTable.GetString(1296075308);
 		privateCheckBox.UseVisualStyleBackColor = true;
 		// 
-		// indexedCheckBox
+		// setPositionCheckBox
 		// 
-		indexedCheckBox.AutoSize = true;
-		indexedCheckBox.Location = new System.Drawing.Point(8, 46);
-		indexedCheckBox.Name = StringTable.GetString(1296075345);
-		indexedCheckBox.Size = new System.Drawing.Size(85, 17);
-		indexedCheckBox.TabIndex = 6;
-		indexedCheckBox.Text = StringTable.GetString(1296075380);
-		indexedCheckBox.UseVisualStyleBackColor = true;
-		indexedCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
+		setPositionCheckBox.AutoSize = true;
+		setPositionCheckBox.Location = new System.Drawing.Point(8, 46);
+		setPositionCheckBox.Name = StringTable.GetString(1296075345);
+		setPositionCheckBox.Size = new System.Drawing.Size(85, 17);
+		setPositionCheckBox.TabIndex = 6;
+		setPositionCheckBox.Text = StringTable.GetString(1296075380);
+		setPositionCheckBox.UseVisualStyleBackColor = true;
+		setPositionCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
 		// 
-		// cacheableCheckBox
+		// setSizeCheckBox
 		// 
-		cacheableCheckBox.AutoSize = true;
-		cacheableCheckBox.Location = new System.Drawing.Point(8, 72);
-		cacheableCheckBox.Name = StringTable.GetString(1296075361);
-		cacheableCheckBox.Size = new System.Drawing.Size(113, 17);
-		cacheableCheckBox.TabIndex = 9;
-		cacheableCheckBox.Text = StringTable.GetString(1296075144);
-		cacheableCheckBox.UseVisualStyleBackColor = true;
-		cacheableCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
+		setSizeCheckBox.AutoSize = true;
+		setSizeCheckBox.Location = new System.Drawing.Point(8, 72);
+		setSizeCheckBox.Name = StringTable.GetString(1296075361);
+		setSizeCheckBox.Size = new System.Drawing.Size(113, 17);
+		setSizeCheckBox.TabIndex = 9;
+		setSizeCheckBox.Text = StringTable.GetString(1296075144);
+		setSizeCheckBox.UseVisualStyleBackColor = true;
+		setSizeCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
 		// 
 		// applyButton
 		// 
@@ -508,161 +508,161 @@ public sealed partial class PageSettingsForm : Form
 		tagsTextBox.Size = new System.Drawing.Size(399, 20);
 		tagsTextBox.TabIndex = 10;
 		// 
-		// minimumAgeUpDown
+		// screenUpDown
 		// 
-		minimumAgeUpDown.BackColor = SystemColors.Window;
-		minimumAgeUpDown.Location = new System.Drawing.Point(302, 19);
-		minimumAgeUpDown.Maximum = new decimal(new int[] {
+		screenUpDown.BackColor = SystemColors.Window;
+		screenUpDown.Location = new System.Drawing.Point(302, 19);
+		screenUpDown.Maximum = new decimal(new int[] {
 								15,
 								0,
 								0,
 								0});
-		minimumAgeUpDown.Minimum = new decimal(new int[] {
+		screenUpDown.Minimum = new decimal(new int[] {
 								15,
 								0,
 								0,
 								-2147483648});
-		minimumAgeUpDown.Name = StringTable.GetString(1296074902);
-		minimumAgeUpDown.Size = new System.Drawing.Size(60, 20);
-		minimumAgeUpDown.TabIndex = 1;
-		minimumAgeUpDown.ValueChanged += new System.EventHandler(OnValueChanged);
+		screenUpDown.Name = StringTable.GetString(1296074902);
+		screenUpDown.Size = new System.Drawing.Size(60, 20);
+		screenUpDown.TabIndex = 1;
+		screenUpDown.ValueChanged += new System.EventHandler(OnValueChanged);
 		// 
-		// ageCheckBox
+		// screenCheckBox
 		// 
-		ageCheckBox.AutoSize = true;
-		ageCheckBox.Location = new System.Drawing.Point(156, 21);
-		ageCheckBox.Name = StringTable.GetString(1296074938);
-		ageCheckBox.Size = new System.Drawing.Size(82, 17);
-		ageCheckBox.TabIndex = 0;
-		ageCheckBox.Text = StringTable.GetString(1296074915);
-		ageCheckBox.UseVisualStyleBackColor = true;
-		ageCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
+		screenCheckBox.AutoSize = true;
+		screenCheckBox.Location = new System.Drawing.Point(156, 21);
+		screenCheckBox.Name = StringTable.GetString(1296074938);
+		screenCheckBox.Size = new System.Drawing.Size(82, 17);
+		screenCheckBox.TabIndex = 0;
+		screenCheckBox.Text = StringTable.GetString(1296074915);
+		screenCheckBox.UseVisualStyleBackColor = true;
+		screenCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
 		// 
-		// noStoreCheckBox
+		// isMinimizedCheckBox
 		// 
-		noStoreCheckBox.AutoSize = true;
-		noStoreCheckBox.Location = new System.Drawing.Point(9, 47);
-		noStoreCheckBox.Name = StringTable.GetString(1296074960);
-		noStoreCheckBox.Size = new System.Drawing.Size(80, 17);
-		noStoreCheckBox.TabIndex = 1;
-		noStoreCheckBox.Text = StringTable.GetString(1296074996);
-		noStoreCheckBox.UseVisualStyleBackColor = true;
-		noStoreCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
+		isMinimizedCheckBox.AutoSize = true;
+		isMinimizedCheckBox.Location = new System.Drawing.Point(9, 47);
+		isMinimizedCheckBox.Name = StringTable.GetString(1296074960);
+		isMinimizedCheckBox.Size = new System.Drawing.Size(80, 17);
+		isMinimizedCheckBox.TabIndex = 1;
+		isMinimizedCheckBox.Text = StringTable.GetString(1296074996);
+		isMinimizedCheckBox.UseVisualStyleBackColor = true;
+		isMinimizedCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
 		// 
-		// noCacheCheckBox
+		// isMaximizedCheckBox
 		// 
-		noCacheCheckBox.AutoSize = true;
-		noCacheCheckBox.Location = new System.Drawing.Point(9, 21);
-		noCacheCheckBox.Name = StringTable.GetString(1296074977);
-		noCacheCheckBox.Size = new System.Drawing.Size(83, 17);
-		noCacheCheckBox.TabIndex = 0;
-		noCacheCheckBox.Text = StringTable.GetString(1296074757);
-		noCacheCheckBox.UseVisualStyleBackColor = true;
-		noCacheCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
+		isMaximizedCheckBox.AutoSize = true;
+		isMaximizedCheckBox.Location = new System.Drawing.Point(9, 21);
+		isMaximizedCheckBox.Name = StringTable.GetString(1296074977);
+		isMaximizedCheckBox.Size = new System.Drawing.Size(83, 17);
+		isMaximizedCheckBox.TabIndex = 0;
+		isMaximizedCheckBox.Text = StringTable.GetString(1296074757);
+		isMaximizedCheckBox.UseVisualStyleBackColor = true;
+		isMaximizedCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
 		// 
-		// maxWidthUpDown
+		// widthUpDown
 		// 
-		maxWidthUpDown.Location = new System.Drawing.Point(434, 45);
-		maxWidthUpDown.Maximum = new decimal(new int[] {
+		widthUpDown.Location = new System.Drawing.Point(434, 45);
+		widthUpDown.Maximum = new decimal(new int[] {
 								100000,
 								0,
 								0,
 								0});
-		maxWidthUpDown.Name = StringTable.GetString(1296074802);
-		maxWidthUpDown.Size = new System.Drawing.Size(60, 20);
-		maxWidthUpDown.TabIndex = 7;
-		maxWidthUpDown.ValueChanged += new System.EventHandler(OnValueChanged);
+		widthUpDown.Name = StringTable.GetString(1296074802);
+		widthUpDown.Size = new System.Drawing.Size(60, 20);
+		widthUpDown.TabIndex = 7;
+		widthUpDown.ValueChanged += new System.EventHandler(OnValueChanged);
 		// 
-		// thumbWidthUpDown
+		// xUpDown
 		// 
-		thumbWidthUpDown.Location = new System.Drawing.Point(302, 45);
-		thumbWidthUpDown.Maximum = new decimal(new int[] {
+		xUpDown.Location = new System.Drawing.Point(302, 45);
+		xUpDown.Maximum = new decimal(new int[] {
 								100000,
 								0,
 								0,
 								0});
-		thumbWidthUpDown.Minimum = new decimal(new int[] {
+		xUpDown.Minimum = new decimal(new int[] {
 								100000,
 								0,
 								0,
 								-2147483648});
-		thumbWidthUpDown.Name = StringTable.GetString(1296074835);
-		thumbWidthUpDown.Size = new System.Drawing.Size(60, 20);
-		thumbWidthUpDown.TabIndex = 4;
-		thumbWidthUpDown.ValueChanged += new System.EventHandler(OnValueChanged);
+		xUpDown.Name = StringTable.GetString(1296074835);
+		xUpDown.Size = new System.Drawing.Size(60, 20);
+		xUpDown.TabIndex = 4;
+		xUpDown.ValueChanged += new System.EventHandler(OnValueChanged);
 		// 
-		// cacheScreenLabel
+		// windowScreenLabel
 		// 
-		cacheScreenLabel.AutoSize = true;
-		cacheScreenLabel.Location = new System.Drawing.Point(368, 22);
-		cacheScreenLabel.Name = StringTable.GetString(1296074872);
-		cacheScreenLabel.Size = new System.Drawing.Size(53, 13);
-		cacheScreenLabel.TabIndex = 2;
-		cacheScreenLabel.Text = StringTable.GetString(1296103326);
+		windowScreenLabel.AutoSize = true;
+		windowScreenLabel.Location = new System.Drawing.Point(368, 22);
+		windowScreenLabel.Name = StringTable.GetString(1296074872);
+		windowScreenLabel.Size = new System.Drawing.Size(53, 13);
+		windowScreenLabel.TabIndex = 2;
+		windowScreenLabel.Text = StringTable.GetString(1296103326);
 		// 
-		// thumbHeightUpDown
+		// yUpDown
 		// 
-		thumbHeightUpDown.Location = new System.Drawing.Point(368, 45);
-		thumbHeightUpDown.Maximum = new decimal(new int[] {
+		yUpDown.Location = new System.Drawing.Point(368, 45);
+		yUpDown.Maximum = new decimal(new int[] {
 								100000,
 								0,
 								0,
 								0});
-		thumbHeightUpDown.Minimum = new decimal(new int[] {
+		yUpDown.Minimum = new decimal(new int[] {
 								100000,
 								0,
 								0,
 								-2147483648});
-		thumbHeightUpDown.Name = StringTable.GetString(1296103309);
-		thumbHeightUpDown.Size = new System.Drawing.Size(60, 20);
-		thumbHeightUpDown.TabIndex = 5;
-		thumbHeightUpDown.ValueChanged += new System.EventHandler(OnValueChanged);
+		yUpDown.Name = StringTable.GetString(1296103309);
+		yUpDown.Size = new System.Drawing.Size(60, 20);
+		yUpDown.TabIndex = 5;
+		yUpDown.ValueChanged += new System.EventHandler(OnValueChanged);
 		// 
-		// maxHeightUpDown
+		// heightUpDown
 		// 
-		maxHeightUpDown.Location = new System.Drawing.Point(500, 45);
-		maxHeightUpDown.Maximum = new decimal(new int[] {
+		heightUpDown.Location = new System.Drawing.Point(500, 45);
+		heightUpDown.Maximum = new decimal(new int[] {
 								100000,
 								0,
 								0,
 								0});
-		maxHeightUpDown.Name = StringTable.GetString(1296103346);
-		maxHeightUpDown.Size = new System.Drawing.Size(60, 20);
-		maxHeightUpDown.TabIndex = 8;
-		maxHeightUpDown.ValueChanged += new System.EventHandler(OnValueChanged);
+		heightUpDown.Name = StringTable.GetString(1296103346);
+		heightUpDown.Size = new System.Drawing.Size(60, 20);
+		heightUpDown.TabIndex = 8;
+		heightUpDown.ValueChanged += new System.EventHandler(OnValueChanged);
 		// 
-		// limitsCheckBox
+		// boundsCheckBox
 		// 
-		limitsCheckBox.AutoSize = true;
-		limitsCheckBox.Location = new System.Drawing.Point(156, 47);
-		limitsCheckBox.Name = StringTable.GetString(1296103378);
-		limitsCheckBox.Size = new System.Drawing.Size(111, 17);
-		limitsCheckBox.TabIndex = 3;
-		limitsCheckBox.Text = StringTable.GetString(1296103415);
-		limitsCheckBox.UseVisualStyleBackColor = true;
-		limitsCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
+		boundsCheckBox.AutoSize = true;
+		boundsCheckBox.Location = new System.Drawing.Point(156, 47);
+		boundsCheckBox.Name = StringTable.GetString(1296103378);
+		boundsCheckBox.Size = new System.Drawing.Size(111, 17);
+		boundsCheckBox.TabIndex = 3;
+		boundsCheckBox.Text = StringTable.GetString(1296103415);
+		boundsCheckBox.UseVisualStyleBackColor = true;
+		boundsCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
 		// 
-		// cacheGroupBox
+		// windowGroupBox
 		// 
-		cacheGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right));
-		cacheGroupBox.Controls.Add(cacheScreenLabel);
-		cacheGroupBox.Controls.Add(noCacheCheckBox);
-		cacheGroupBox.Controls.Add(noStoreCheckBox);
-		cacheGroupBox.Controls.Add(thumbHeightUpDown);
-		cacheGroupBox.Controls.Add(privateCheckBox);
-		cacheGroupBox.Controls.Add(mustRevalidateCheckBox);
-		cacheGroupBox.Controls.Add(maxHeightUpDown);
-		cacheGroupBox.Controls.Add(minimumAgeUpDown);
-		cacheGroupBox.Controls.Add(ageCheckBox);
-		cacheGroupBox.Controls.Add(limitsCheckBox);
-		cacheGroupBox.Controls.Add(maxWidthUpDown);
-		cacheGroupBox.Controls.Add(thumbWidthUpDown);
-		cacheGroupBox.Location = new System.Drawing.Point(12, 218);
-		cacheGroupBox.Name = StringTable.GetString(1296103199);
-		cacheGroupBox.Size = new System.Drawing.Size(593, 124);
-		cacheGroupBox.TabIndex = 3;
-		cacheGroupBox.TabStop = false;
-		cacheGroupBox.Text = StringTable.GetString(1296103168);
+		windowGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right));
+		windowGroupBox.Controls.Add(windowScreenLabel);
+		windowGroupBox.Controls.Add(isMaximizedCheckBox);
+		windowGroupBox.Controls.Add(isMinimizedCheckBox);
+		windowGroupBox.Controls.Add(yUpDown);
+		windowGroupBox.Controls.Add(privateCheckBox);
+		windowGroupBox.Controls.Add(mustRevalidateCheckBox);
+		windowGroupBox.Controls.Add(heightUpDown);
+		windowGroupBox.Controls.Add(screenUpDown);
+		windowGroupBox.Controls.Add(screenCheckBox);
+		windowGroupBox.Controls.Add(boundsCheckBox);
+		windowGroupBox.Controls.Add(widthUpDown);
+		windowGroupBox.Controls.Add(xUpDown);
+		windowGroupBox.Location = new System.Drawing.Point(12, 218);
+		windowGroupBox.Name = StringTable.GetString(1296103199);
+		windowGroupBox.Size = new System.Drawing.Size(593, 124);
+		windowGroupBox.TabIndex = 3;
+		windowGroupBox.TabStop = false;
+		windowGroupBox.Text = StringTable.GetString(1296103168);
 		// 
 		// kindGroupBox
 		// 
@@ -723,31 +723,31 @@ public sealed partial class PageSettingsForm : Form
 		minimizedRadioButton.UseVisualStyleBackColor = true;
 		minimizedRadioButton.CheckedChanged += new System.EventHandler(OnOptionChanged);
 		// 
-		// compressedCheckBox
+		// moveToScreenCheckBox
 		// 
-		compressedCheckBox.AutoSize = true;
-		compressedCheckBox.Location = new System.Drawing.Point(8, 20);
-		compressedCheckBox.Name = StringTable.GetString(1296102944);
-		compressedCheckBox.Size = new System.Drawing.Size(116, 17);
-		compressedCheckBox.TabIndex = 0;
-		compressedCheckBox.Text = StringTable.GetString(1296102979);
-		compressedCheckBox.UseVisualStyleBackColor = true;
-		compressedCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
+		moveToScreenCheckBox.AutoSize = true;
+		moveToScreenCheckBox.Location = new System.Drawing.Point(8, 20);
+		moveToScreenCheckBox.Name = StringTable.GetString(1296102944);
+		moveToScreenCheckBox.Size = new System.Drawing.Size(116, 17);
+		moveToScreenCheckBox.TabIndex = 0;
+		moveToScreenCheckBox.Text = StringTable.GetString(1296102979);
+		moveToScreenCheckBox.UseVisualStyleBackColor = true;
+		moveToScreenCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
 		// 
 		// placementGroupBox
 		// 
 		placementGroupBox.Controls.Add(placementScreenLabel);
-		placementGroupBox.Controls.Add(indexedCheckBox);
-		placementGroupBox.Controls.Add(compressedCheckBox);
-		placementGroupBox.Controls.Add(retainCountUpDown);
-		placementGroupBox.Controls.Add(weightUpDown);
-		placementGroupBox.Controls.Add(priorityUpDown);
-		placementGroupBox.Controls.Add(depthUpDown);
+		placementGroupBox.Controls.Add(setPositionCheckBox);
+		placementGroupBox.Controls.Add(moveToScreenCheckBox);
 		placementGroupBox.Controls.Add(offsetYUpDown);
-		placementGroupBox.Controls.Add(retainDaysUpDown);
-		placementGroupBox.Controls.Add(sharedCheckBox);
+		placementGroupBox.Controls.Add(targetYUpDown);
+		placementGroupBox.Controls.Add(targetScreenUpDown);
+		placementGroupBox.Controls.Add(targetXUpDown);
+		placementGroupBox.Controls.Add(targetHeightUpDown);
 		placementGroupBox.Controls.Add(offsetXUpDown);
-		placementGroupBox.Controls.Add(cacheableCheckBox);
+		placementGroupBox.Controls.Add(moveByCheckBox);
+		placementGroupBox.Controls.Add(targetWidthUpDown);
+		placementGroupBox.Controls.Add(setSizeCheckBox);
 		placementGroupBox.Location = new System.Drawing.Point(160, 348);
 		placementGroupBox.Name = StringTable.GetString(1296103018);
 		placementGroupBox.Size = new System.Drawing.Size(294, 125);
@@ -764,50 +764,50 @@ public sealed partial class PageSettingsForm : Form
 		placementScreenLabel.TabIndex = 2;
 		placementScreenLabel.Text = StringTable.GetString(1296103326);
 		// 
-		// retainCountUpDown
+		// offsetYUpDown
 		// 
-		retainCountUpDown.Location = new System.Drawing.Point(220, 97);
-		retainCountUpDown.Maximum = new decimal(new int[] {
+		offsetYUpDown.Location = new System.Drawing.Point(220, 97);
+		offsetYUpDown.Maximum = new decimal(new int[] {
 								100000,
 								0,
 								0,
 								0});
-		retainCountUpDown.Minimum = new decimal(new int[] {
+		offsetYUpDown.Minimum = new decimal(new int[] {
 								100000,
 								0,
 								0,
 								-2147483648});
-		retainCountUpDown.Name = StringTable.GetString(1296086084);
-		retainCountUpDown.Size = new System.Drawing.Size(60, 20);
-		retainCountUpDown.TabIndex = 5;
+		offsetYUpDown.Name = StringTable.GetString(1296086084);
+		offsetYUpDown.Size = new System.Drawing.Size(60, 20);
+		offsetYUpDown.TabIndex = 5;
 		// 
-		// retainDaysUpDown
+		// offsetXUpDown
 		// 
-		retainDaysUpDown.Location = new System.Drawing.Point(154, 97);
-		retainDaysUpDown.Maximum = new decimal(new int[] {
+		offsetXUpDown.Location = new System.Drawing.Point(154, 97);
+		offsetXUpDown.Maximum = new decimal(new int[] {
 								100000,
 								0,
 								0,
 								0});
-		retainDaysUpDown.Minimum = new decimal(new int[] {
+		offsetXUpDown.Minimum = new decimal(new int[] {
 								100000,
 								0,
 								0,
 								-2147483648});
-		retainDaysUpDown.Name = StringTable.GetString(1296086111);
-		retainDaysUpDown.Size = new System.Drawing.Size(60, 20);
-		retainDaysUpDown.TabIndex = 4;
+		offsetXUpDown.Name = StringTable.GetString(1296086111);
+		offsetXUpDown.Size = new System.Drawing.Size(60, 20);
+		offsetXUpDown.TabIndex = 4;
 		// 
-		// sharedCheckBox
+		// moveByCheckBox
 		// 
-		sharedCheckBox.AutoSize = true;
-		sharedCheckBox.Location = new System.Drawing.Point(8, 98);
-		sharedCheckBox.Name = StringTable.GetString(1296102849);
-		sharedCheckBox.Size = new System.Drawing.Size(76, 17);
-		sharedCheckBox.TabIndex = 3;
-		sharedCheckBox.Text = StringTable.GetString(1296102886);
-		sharedCheckBox.UseVisualStyleBackColor = true;
-		sharedCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
+		moveByCheckBox.AutoSize = true;
+		moveByCheckBox.Location = new System.Drawing.Point(8, 98);
+		moveByCheckBox.Name = StringTable.GetString(1296102849);
+		moveByCheckBox.Size = new System.Drawing.Size(76, 17);
+		moveByCheckBox.TabIndex = 3;
+		moveByCheckBox.Text = StringTable.GetString(1296102886);
+		moveByCheckBox.UseVisualStyleBackColor = true;
+		moveByCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
 		// 
 		// loadButton
 		// 
@@ -862,12 +862,12 @@ public sealed partial class PageSettingsForm : Form
 		// 
 		// hotkeyGroupBox
 		// 
-		hotkeyGroupBox.Controls.Add(sealedCheckBox);
+		hotkeyGroupBox.Controls.Add(winCheckBox);
 		hotkeyGroupBox.Controls.Add(keyComboBox);
-		hotkeyGroupBox.Controls.Add(frozenCheckBox);
-		hotkeyGroupBox.Controls.Add(snapshotCheckBox);
-		hotkeyGroupBox.Controls.Add(trackedCheckBox);
-		hotkeyGroupBox.Controls.Add(verifiedCheckBox);
+		hotkeyGroupBox.Controls.Add(altCheckBox);
+		hotkeyGroupBox.Controls.Add(hotkeyCheckBox);
+		hotkeyGroupBox.Controls.Add(ctrlCheckBox);
+		hotkeyGroupBox.Controls.Add(shiftCheckBox);
 		hotkeyGroupBox.Location = new System.Drawing.Point(12, 12);
 		hotkeyGroupBox.Name = StringTable.GetString(1296088751);
 		hotkeyGroupBox.Size = new System.Drawing.Size(228, 70);
@@ -875,15 +875,15 @@ public sealed partial class PageSettingsForm : Form
 		hotkeyGroupBox.TabStop = false;
 		hotkeyGroupBox.Text = StringTable.GetString(1296088794);
 		// 
-		// sealedCheckBox
+		// winCheckBox
 		// 
-		sealedCheckBox.AutoSize = true;
-		sealedCheckBox.Location = new System.Drawing.Point(60, 46);
-		sealedCheckBox.Name = StringTable.GetString(1296088770);
-		sealedCheckBox.Size = new System.Drawing.Size(47, 17);
-		sealedCheckBox.TabIndex = 3;
-		sealedCheckBox.Text = StringTable.GetString(1296088808);
-		sealedCheckBox.UseVisualStyleBackColor = true;
+		winCheckBox.AutoSize = true;
+		winCheckBox.Location = new System.Drawing.Point(60, 46);
+		winCheckBox.Name = StringTable.GetString(1296088770);
+		winCheckBox.Size = new System.Drawing.Size(47, 17);
+		winCheckBox.TabIndex = 3;
+		winCheckBox.Text = StringTable.GetString(1296088808);
+		winCheckBox.UseVisualStyleBackColor = true;
 		// 
 		// keyComboBox
 		// 
@@ -894,54 +894,54 @@ public sealed partial class PageSettingsForm : Form
 		keyComboBox.Size = new System.Drawing.Size(121, 21);
 		keyComboBox.TabIndex = 1;
 		// 
-		// frozenCheckBox
+		// altCheckBox
 		// 
-		frozenCheckBox.AutoSize = true;
-		frozenCheckBox.Location = new System.Drawing.Point(9, 46);
-		frozenCheckBox.Name = StringTable.GetString(1296088583);
-		frozenCheckBox.Size = new System.Drawing.Size(45, 17);
-		frozenCheckBox.TabIndex = 2;
-		frozenCheckBox.Text = StringTable.GetString(1296088623);
-		frozenCheckBox.UseVisualStyleBackColor = true;
+		altCheckBox.AutoSize = true;
+		altCheckBox.Location = new System.Drawing.Point(9, 46);
+		altCheckBox.Name = StringTable.GetString(1296088583);
+		altCheckBox.Size = new System.Drawing.Size(45, 17);
+		altCheckBox.TabIndex = 2;
+		altCheckBox.Text = StringTable.GetString(1296088623);
+		altCheckBox.UseVisualStyleBackColor = true;
 		// 
-		// snapshotCheckBox
+		// hotkeyCheckBox
 		// 
-		snapshotCheckBox.AutoSize = true;
-		snapshotCheckBox.Location = new System.Drawing.Point(9, 21);
-		snapshotCheckBox.Name = StringTable.GetString(1296088613);
-		snapshotCheckBox.Size = new System.Drawing.Size(59, 17);
-		snapshotCheckBox.TabIndex = 0;
-		snapshotCheckBox.Text = StringTable.GetString(1296088650);
-		snapshotCheckBox.UseVisualStyleBackColor = true;
-		snapshotCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
+		hotkeyCheckBox.AutoSize = true;
+		hotkeyCheckBox.Location = new System.Drawing.Point(9, 21);
+		hotkeyCheckBox.Name = StringTable.GetString(1296088613);
+		hotkeyCheckBox.Size = new System.Drawing.Size(59, 17);
+		hotkeyCheckBox.TabIndex = 0;
+		hotkeyCheckBox.Text = StringTable.GetString(1296088650);
+		hotkeyCheckBox.UseVisualStyleBackColor = true;
+		hotkeyCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
 		// 
-		// trackedCheckBox
+		// ctrlCheckBox
 		// 
-		trackedCheckBox.AutoSize = true;
-		trackedCheckBox.Location = new System.Drawing.Point(113, 46);
-		trackedCheckBox.Name = StringTable.GetString(1296088701);
-		trackedCheckBox.Size = new System.Drawing.Size(59, 17);
-		trackedCheckBox.TabIndex = 4;
-		trackedCheckBox.Text = StringTable.GetString(1296088673);
-		trackedCheckBox.UseVisualStyleBackColor = true;
+		ctrlCheckBox.AutoSize = true;
+		ctrlCheckBox.Location = new System.Drawing.Point(113, 46);
+		ctrlCheckBox.Name = StringTable.GetString(1296088701);
+		ctrlCheckBox.Size = new System.Drawing.Size(59, 17);
+		ctrlCheckBox.TabIndex = 4;
+		ctrlCheckBox.Text = StringTable.GetString(1296088673);
+		ctrlCheckBox.UseVisualStyleBackColor = true;
 		// 
-		// verifiedCheckBox
+		// shiftCheckBox
 		// 
-		verifiedCheckBox.AutoSize = true;
-		verifiedCheckBox.Location = new System.Drawing.Point(178, 46);
-		verifiedCheckBox.Name = StringTable.GetString(1296088467);
-		verifiedCheckBox.Size = new System.Drawing.Size(38, 17);
-		verifiedCheckBox.TabIndex = 5;
-		verifiedCheckBox.Text = StringTable.GetString(1296088507);
-		verifiedCheckBox.UseVisualStyleBackColor = true;
+		shiftCheckBox.AutoSize = true;
+		shiftCheckBox.Location = new System.Drawing.Point(178, 46);
+		shiftCheckBox.Name = StringTable.GetString(1296088467);
+		shiftCheckBox.Size = new System.Drawing.Size(38, 17);
+		shiftCheckBox.TabIndex = 5;
+		shiftCheckBox.Text = StringTable.GetString(1296088507);
+		shiftCheckBox.UseVisualStyleBackColor = true;
 		// 
 		// flagsGroupBox
 		// 
 		flagsGroupBox.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right));
 		flagsGroupBox.Controls.Add(hiddenCheckBox);
-		flagsGroupBox.Controls.Add(archivedCheckBox);
+		flagsGroupBox.Controls.Add(shownCheckBox);
 		flagsGroupBox.Controls.Add(pinnedCheckBox);
-		flagsGroupBox.Controls.Add(lockedCheckBox);
+		flagsGroupBox.Controls.Add(unpinnedCheckBox);
 		flagsGroupBox.Location = new System.Drawing.Point(460, 348);
 		flagsGroupBox.Name = StringTable.GetString(1296102744);
 		flagsGroupBox.Size = new System.Drawing.Size(145, 124);
@@ -960,16 +960,16 @@ public sealed partial class PageSettingsForm : Form
 		hiddenCheckBox.UseVisualStyleBackColor = true;
 		hiddenCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
 		// 
-		// archivedCheckBox
+		// shownCheckBox
 		// 
-		archivedCheckBox.AutoSize = true;
-		archivedCheckBox.Location = new System.Drawing.Point(9, 97);
-		archivedCheckBox.Name = StringTable.GetString(1296102569);
-		archivedCheckBox.Size = new System.Drawing.Size(123, 17);
-		archivedCheckBox.TabIndex = 3;
-		archivedCheckBox.Text = StringTable.GetString(1296102596);
-		archivedCheckBox.UseVisualStyleBackColor = true;
-		archivedCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
+		shownCheckBox.AutoSize = true;
+		shownCheckBox.Location = new System.Drawing.Point(9, 97);
+		shownCheckBox.Name = StringTable.GetString(1296102569);
+		shownCheckBox.Size = new System.Drawing.Size(123, 17);
+		shownCheckBox.TabIndex = 3;
+		shownCheckBox.Text = StringTable.GetString(1296102596);
+		shownCheckBox.UseVisualStyleBackColor = true;
+		shownCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
 		// 
 		// pinnedCheckBox
 		// 
@@ -982,16 +982,16 @@ public sealed partial class PageSettingsForm : Form
 		pinnedCheckBox.UseVisualStyleBackColor = true;
 		pinnedCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
 		// 
-		// lockedCheckBox
+		// unpinnedCheckBox
 		// 
-		lockedCheckBox.AutoSize = true;
-		lockedCheckBox.Location = new System.Drawing.Point(9, 45);
-		lockedCheckBox.Name = StringTable.GetString(1296102455);
-		lockedCheckBox.Size = new System.Drawing.Size(76, 17);
-		lockedCheckBox.TabIndex = 1;
-		lockedCheckBox.Text = StringTable.GetString(1296102490);
-		lockedCheckBox.UseVisualStyleBackColor = true;
-		lockedCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
+		unpinnedCheckBox.AutoSize = true;
+		unpinnedCheckBox.Location = new System.Drawing.Point(9, 45);
+		unpinnedCheckBox.Name = StringTable.GetString(1296102455);
+		unpinnedCheckBox.Size = new System.Drawing.Size(76, 17);
+		unpinnedCheckBox.TabIndex = 1;
+		unpinnedCheckBox.Text = StringTable.GetString(1296102490);
+		unpinnedCheckBox.UseVisualStyleBackColor = true;
+		unpinnedCheckBox.CheckedChanged += new System.EventHandler(OnOptionChanged);
 		// 
 		// PageSettingsForm
 		// 
@@ -1008,7 +1008,7 @@ public sealed partial class PageSettingsForm : Form
 		Controls.Add(loadButton);
 		Controls.Add(placementGroupBox);
 		Controls.Add(kindGroupBox);
-		Controls.Add(cacheGroupBox);
+		Controls.Add(windowGroupBox);
 		Controls.Add(matchGroupBox);
 		Controls.Add(labelGroupBox);
 		Controls.Add(cancelButton);
@@ -1022,28 +1022,28 @@ public sealed partial class PageSettingsForm : Form
 		SizeGripStyle = System.Windows.Forms.SizeGripStyle.Show;
 		StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
 		Text = StringTable.GetString(1296102473);
-		((System.ComponentModel.ISupportInitialize)(depthUpDown)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(weightUpDown)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(offsetXUpDown)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(offsetYUpDown)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(priorityUpDown)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(targetXUpDown)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(targetYUpDown)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(targetWidthUpDown)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(targetHeightUpDown)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(targetScreenUpDown)).EndInit();
 		labelGroupBox.ResumeLayout(false);
 		labelGroupBox.PerformLayout();
 		matchGroupBox.ResumeLayout(false);
 		matchGroupBox.PerformLayout();
-		((System.ComponentModel.ISupportInitialize)(minimumAgeUpDown)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(maxWidthUpDown)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(thumbWidthUpDown)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(thumbHeightUpDown)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(maxHeightUpDown)).EndInit();
-		cacheGroupBox.ResumeLayout(false);
-		cacheGroupBox.PerformLayout();
+		((System.ComponentModel.ISupportInitialize)(screenUpDown)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(widthUpDown)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(xUpDown)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(yUpDown)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(heightUpDown)).EndInit();
+		windowGroupBox.ResumeLayout(false);
+		windowGroupBox.PerformLayout();
 		kindGroupBox.ResumeLayout(false);
 		kindGroupBox.PerformLayout();
 		placementGroupBox.ResumeLayout(false);
 		placementGroupBox.PerformLayout();
-		((System.ComponentModel.ISupportInitialize)(retainCountUpDown)).EndInit();
-		((System.ComponentModel.ISupportInitialize)(retainDaysUpDown)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(offsetYUpDown)).EndInit();
+		((System.ComponentModel.ISupportInitialize)(offsetXUpDown)).EndInit();
 		statusStrip.ResumeLayout(false);
 		statusStrip.PerformLayout();
 		hotkeyGroupBox.ResumeLayout(false);

@@ -53,15 +53,15 @@ public sealed partial class PageSettingsForm : Form
 			keyComboBox.Items.Add(keyCode);
 		}
 
-		// The labels show the index of the primary screen. Minimum age and priority are compared
+		// The labels show the index of the primary screen. The screen and target screen are compared
 		// with the same index in MarkInvalidValues. If no screen reports Primary, the labels keep
 		// their designer text.
 		for (int i = 0; i < Screen.AllScreens.Length; i++)
 		{
 			if (Screen.AllScreens[i].Primary)
 			{
-				cacheScreenLabel.Text = Localizer.GetString(StringTable.GetString(1296073305)) + StringTable.GetString(1296073280) + i.ToString(CultureInfo.InvariantCulture);
-				placementScreenLabel.Text = cacheScreenLabel.Text;
+				windowScreenLabel.Text = Localizer.GetString(StringTable.GetString(1296073305)) + StringTable.GetString(1296073280) + i.ToString(CultureInfo.InvariantCulture);
+				placementScreenLabel.Text = windowScreenLabel.Text;
 				break;
 			}
 		}
@@ -72,17 +72,17 @@ public sealed partial class PageSettingsForm : Form
 		criteriaBoxes.Add(pathCheckBox);
 		criteriaBoxes.Add(authorCheckBox);
 		criteriaBoxes.Add(tagsCheckBox);
-		criteriaBoxes.Add(ageCheckBox);
-		criteriaBoxes.Add(limitsCheckBox);
+		criteriaBoxes.Add(screenCheckBox);
+		criteriaBoxes.Add(boundsCheckBox);
 
-		actionBoxes.Add(compressedCheckBox);
-		actionBoxes.Add(sharedCheckBox);
-		actionBoxes.Add(indexedCheckBox);
-		actionBoxes.Add(cacheableCheckBox);
+		actionBoxes.Add(moveToScreenCheckBox);
+		actionBoxes.Add(moveByCheckBox);
+		actionBoxes.Add(setPositionCheckBox);
+		actionBoxes.Add(setSizeCheckBox);
 		actionBoxes.Add(pinnedCheckBox);
-		actionBoxes.Add(lockedCheckBox);
+		actionBoxes.Add(unpinnedCheckBox);
 		actionBoxes.Add(hiddenCheckBox);
-		actionBoxes.Add(archivedCheckBox);
+		actionBoxes.Add(shownCheckBox);
 
 		editedRule = rule;
 
@@ -96,19 +96,19 @@ public sealed partial class PageSettingsForm : Form
 	}
 
 	/// <summary>
-	/// True when the snapshot box was toggled against the reference, or when both have a snapshot
+	/// True when the hotkey box was toggled against the reference, or when both have a hotkey
 	/// and the key or a modifier differs. When both are off, the key is ignored.
 	/// </summary>
 	private bool HotkeyChanged()
 	{
 		if (referenceRule == null) { return false; }
-		if (snapshotCheckBox.Checked != referenceRule.HasSnapshot()) { return true; }
-		if (snapshotCheckBox.Checked && referenceRule.HasSnapshot())
+		if (hotkeyCheckBox.Checked != referenceRule.HotkeyEnabled()) { return true; }
+		if (hotkeyCheckBox.Checked && referenceRule.HotkeyEnabled())
 		{
 			// Case-insensitive, because the stored key name may differ in case from the Keys name
 			// in the combo.
-			if (String.Compare(keyComboBox.Text, referenceRule.Comment(), StringComparison.OrdinalIgnoreCase) != 0) { return true; }
-			if (frozenCheckBox.Checked != referenceRule.Frozen() || sealedCheckBox.Checked != referenceRule.Sealed() || trackedCheckBox.Checked != referenceRule.Tracked() || verifiedCheckBox.Checked != referenceRule.Verified()) { return true; }
+			if (String.Compare(keyComboBox.Text, referenceRule.HotkeyKey(), StringComparison.OrdinalIgnoreCase) != 0) { return true; }
+			if (altCheckBox.Checked != referenceRule.HotkeyAlt() || winCheckBox.Checked != referenceRule.HotkeyWin() || ctrlCheckBox.Checked != referenceRule.HotkeyCtrl() || shiftCheckBox.Checked != referenceRule.HotkeyShift()) { return true; }
 		}
 		return false;
 	}
@@ -146,34 +146,34 @@ public sealed partial class PageSettingsForm : Form
 		pathRegexCheckBox.Text = Localizer.GetString(StringTable.GetString(1296072993));
 		authorRegexCheckBox.Text = Localizer.GetString(StringTable.GetString(1296072993));
 		tagsRegexCheckBox.Text = Localizer.GetString(StringTable.GetString(1296072993));
-		cacheGroupBox.Text = Localizer.GetString(StringTable.GetString(1296073037));
-		noCacheCheckBox.Text = Localizer.GetString(StringTable.GetString(1296073073));
-		noStoreCheckBox.Text = Localizer.GetString(StringTable.GetString(1296072853));
+		windowGroupBox.Text = Localizer.GetString(StringTable.GetString(1296073037));
+		isMaximizedCheckBox.Text = Localizer.GetString(StringTable.GetString(1296073073));
+		isMinimizedCheckBox.Text = Localizer.GetString(StringTable.GetString(1296072853));
 		mustRevalidateCheckBox.Text = Localizer.GetString(StringTable.GetString(1296072889));
 		privateCheckBox.Text = Localizer.GetString(StringTable.GetString(1296072925));
-		ageCheckBox.Text = Localizer.GetString(StringTable.GetString(1296072957));
-		limitsCheckBox.Text = Localizer.GetString(StringTable.GetString(1296072934));
+		screenCheckBox.Text = Localizer.GetString(StringTable.GetString(1296072957));
+		boundsCheckBox.Text = Localizer.GetString(StringTable.GetString(1296072934));
 		placementGroupBox.Text = Localizer.GetString(StringTable.GetString(1296072715));
 		normalRadioButton.Text = Localizer.GetString(StringTable.GetString(1296072740));
 		maximizedRadioButton.Text = Localizer.GetString(StringTable.GetString(1296072773));
 		minimizedRadioButton.Text = Localizer.GetString(StringTable.GetString(1296072805));
 		noneRadioButton.Text = Localizer.GetString(StringTable.GetString(1296076677));
 		kindGroupBox.Text = Localizer.GetString(StringTable.GetString(1296076713));
-		compressedCheckBox.Text = Localizer.GetString(StringTable.GetString(1296076752));
-		sharedCheckBox.Text = Localizer.GetString(StringTable.GetString(1296076787));
-		indexedCheckBox.Text = Localizer.GetString(StringTable.GetString(1296076568));
-		cacheableCheckBox.Text = Localizer.GetString(StringTable.GetString(1296076603));
+		moveToScreenCheckBox.Text = Localizer.GetString(StringTable.GetString(1296076752));
+		moveByCheckBox.Text = Localizer.GetString(StringTable.GetString(1296076787));
+		setPositionCheckBox.Text = Localizer.GetString(StringTable.GetString(1296076568));
+		setSizeCheckBox.Text = Localizer.GetString(StringTable.GetString(1296076603));
 		flagsGroupBox.Text = Localizer.GetString(StringTable.GetString(1296076578));
 		pinnedCheckBox.Text = Localizer.GetString(StringTable.GetString(1296076618));
-		lockedCheckBox.Text = Localizer.GetString(StringTable.GetString(1296076650));
+		unpinnedCheckBox.Text = Localizer.GetString(StringTable.GetString(1296076650));
 		hiddenCheckBox.Text = Localizer.GetString(StringTable.GetString(1296076429));
-		archivedCheckBox.Text = Localizer.GetString(StringTable.GetString(1296076455));
+		shownCheckBox.Text = Localizer.GetString(StringTable.GetString(1296076455));
 		hotkeyGroupBox.Text = Localizer.GetString(StringTable.GetString(1296087653));
-		snapshotCheckBox.Text = Localizer.GetString(StringTable.GetString(1296087443));
-		frozenCheckBox.Text = Localizer.GetString(StringTable.GetString(1296087486));
-		sealedCheckBox.Text = Localizer.GetString(StringTable.GetString(1296087462));
-		trackedCheckBox.Text = Localizer.GetString(StringTable.GetString(1296087500));
-		verifiedCheckBox.Text = Localizer.GetString(StringTable.GetString(1296087536));
+		hotkeyCheckBox.Text = Localizer.GetString(StringTable.GetString(1296087443));
+		altCheckBox.Text = Localizer.GetString(StringTable.GetString(1296087486));
+		winCheckBox.Text = Localizer.GetString(StringTable.GetString(1296087462));
+		ctrlCheckBox.Text = Localizer.GetString(StringTable.GetString(1296087500));
+		shiftCheckBox.Text = Localizer.GetString(StringTable.GetString(1296087536));
 		loadButton.Text = Localizer.GetString(StringTable.GetString(1296076482));
 		applyButton.Text = Localizer.GetString(StringTable.GetString(1296087300));
 		okButton.Text = Localizer.GetString(StringTable.GetString(1296087347));
@@ -195,45 +195,45 @@ public sealed partial class PageSettingsForm : Form
 		pathRegexCheckBox.Checked = rule.PathIsRegex();
 		authorRegexCheckBox.Checked = rule.AuthorIsRegex();
 		tagsRegexCheckBox.Checked = rule.TagsIsRegex();
-		ageCheckBox.Checked = rule.AgeEnabled();
-		limitsCheckBox.Checked = rule.LimitsEnabled();
+		screenCheckBox.Checked = rule.ScreenEnabled();
+		boundsCheckBox.Checked = rule.BoundsEnabled();
 		mustRevalidateCheckBox.Checked = rule.MustRevalidate();
-		noCacheCheckBox.Checked = rule.NoCache();
-		noStoreCheckBox.Checked = rule.NoStore();
+		isMaximizedCheckBox.Checked = rule.IsMaximized();
+		isMinimizedCheckBox.Checked = rule.IsMinimized();
 		privateCheckBox.Checked = rule.IsPrivate();
-		compressedCheckBox.Checked = rule.Compressed();
-		sharedCheckBox.Checked = rule.Shared();
-		indexedCheckBox.Checked = rule.Indexed();
-		cacheableCheckBox.Checked = rule.Cacheable();
+		moveToScreenCheckBox.Checked = rule.MoveToScreen();
+		moveByCheckBox.Checked = rule.MoveBy();
+		setPositionCheckBox.Checked = rule.SetPosition();
+		setSizeCheckBox.Checked = rule.SetSize();
 		pinnedCheckBox.Checked = rule.Pinned();
-		lockedCheckBox.Checked = rule.Locked();
+		unpinnedCheckBox.Checked = rule.Unpinned();
 		hiddenCheckBox.Checked = rule.Hidden();
-		archivedCheckBox.Checked = rule.Archived();
+		shownCheckBox.Checked = rule.Shown();
 		// NumericUpDown.Value throws ArgumentOutOfRangeException outside the designer range.
-		// Minimum age and priority accept -15 to 15, and offsets and max sizes cannot go below 0.
-		minimumAgeUpDown.Value = rule.MinimumAge();
-		priorityUpDown.Value = rule.Priority();
-		thumbWidthUpDown.Value = rule.ThumbWidth();
-		thumbHeightUpDown.Value = rule.ThumbHeight();
-		maxWidthUpDown.Value = rule.MaxWidth();
-		maxHeightUpDown.Value = rule.MaxHeight();
-		retainDaysUpDown.Value = rule.RetainDays();
-		retainCountUpDown.Value = rule.RetainCount();
-		depthUpDown.Value = rule.Depth();
-		weightUpDown.Value = rule.Weight();
+		// The screen and target screen accept -15 to 15, and the sizes cannot go below 0.
+		screenUpDown.Value = rule.Screen();
+		targetScreenUpDown.Value = rule.TargetScreen();
+		xUpDown.Value = rule.X();
+		yUpDown.Value = rule.Y();
+		widthUpDown.Value = rule.Width();
+		heightUpDown.Value = rule.Height();
 		offsetXUpDown.Value = rule.OffsetX();
 		offsetYUpDown.Value = rule.OffsetY();
-		if (!String.IsNullOrEmpty(rule.Comment()))
+		targetXUpDown.Value = rule.TargetX();
+		targetYUpDown.Value = rule.TargetY();
+		targetWidthUpDown.Value = rule.TargetWidth();
+		targetHeightUpDown.Value = rule.TargetHeight();
+		if (!String.IsNullOrEmpty(rule.HotkeyKey()))
 		{
 			// Enum.Parse ignores case and GetName gives the canonical spelling, so it matches a
 			// combo item. A string that is not a Keys name makes Parse throw.
-			keyComboBox.SelectedItem = Enum.GetName(typeof(Keys), (Keys)Enum.Parse(typeof(Keys), rule.Comment(), true));
+			keyComboBox.SelectedItem = Enum.GetName(typeof(Keys), (Keys)Enum.Parse(typeof(Keys), rule.HotkeyKey(), true));
 		}
-		snapshotCheckBox.Checked = rule.HasSnapshot();
-		frozenCheckBox.Checked = rule.Frozen();
-		sealedCheckBox.Checked = rule.Sealed();
-		trackedCheckBox.Checked = rule.Tracked();
-		verifiedCheckBox.Checked = rule.Verified();
+		hotkeyCheckBox.Checked = rule.HotkeyEnabled();
+		altCheckBox.Checked = rule.HotkeyAlt();
+		winCheckBox.Checked = rule.HotkeyWin();
+		ctrlCheckBox.Checked = rule.HotkeyCtrl();
+		shiftCheckBox.Checked = rule.HotkeyShift();
 		// AnchorMode.None and any unlisted value both select the none button.
 		switch (rule.Kind())
 		{
@@ -261,40 +261,40 @@ public sealed partial class PageSettingsForm : Form
 		rule.PathIsRegex(pathRegexCheckBox.Checked);
 		rule.AuthorIsRegex(authorRegexCheckBox.Checked);
 		rule.TagsIsRegex(tagsRegexCheckBox.Checked);
-		rule.AgeEnabled(ageCheckBox.Checked);
-		rule.LimitsEnabled(limitsCheckBox.Checked);
+		rule.ScreenEnabled(screenCheckBox.Checked);
+		rule.BoundsEnabled(boundsCheckBox.Checked);
 		rule.MustRevalidate(mustRevalidateCheckBox.Checked);
-		rule.NoCache(noCacheCheckBox.Checked);
-		rule.NoStore(noStoreCheckBox.Checked);
+		rule.IsMaximized(isMaximizedCheckBox.Checked);
+		rule.IsMinimized(isMinimizedCheckBox.Checked);
 		rule.IsPrivate(privateCheckBox.Checked);
-		rule.Compressed(compressedCheckBox.Checked);
-		rule.Shared(sharedCheckBox.Checked);
-		rule.Indexed(indexedCheckBox.Checked);
-		rule.Cacheable(cacheableCheckBox.Checked);
+		rule.MoveToScreen(moveToScreenCheckBox.Checked);
+		rule.MoveBy(moveByCheckBox.Checked);
+		rule.SetPosition(setPositionCheckBox.Checked);
+		rule.SetSize(setSizeCheckBox.Checked);
 		rule.Pinned(pinnedCheckBox.Checked);
-		rule.Locked(lockedCheckBox.Checked);
+		rule.Unpinned(unpinnedCheckBox.Checked);
 		rule.Hidden(hiddenCheckBox.Checked);
-		rule.Archived(archivedCheckBox.Checked);
-		rule.MinimumAge((int)minimumAgeUpDown.Value);
-		rule.Priority((int)priorityUpDown.Value);
-		rule.ThumbWidth((int)thumbWidthUpDown.Value);
-		rule.ThumbHeight((int)thumbHeightUpDown.Value);
-		rule.MaxWidth((int)maxWidthUpDown.Value);
-		rule.MaxHeight((int)maxHeightUpDown.Value);
-		rule.RetainDays((int)retainDaysUpDown.Value);
-		rule.RetainCount((int)retainCountUpDown.Value);
-		rule.Depth((int)depthUpDown.Value);
-		rule.Weight((int)weightUpDown.Value);
+		rule.Shown(shownCheckBox.Checked);
+		rule.Screen((int)screenUpDown.Value);
+		rule.TargetScreen((int)targetScreenUpDown.Value);
+		rule.X((int)xUpDown.Value);
+		rule.Y((int)yUpDown.Value);
+		rule.Width((int)widthUpDown.Value);
+		rule.Height((int)heightUpDown.Value);
 		rule.OffsetX((int)offsetXUpDown.Value);
 		rule.OffsetY((int)offsetYUpDown.Value);
-		// Comment holds the hotkey key name. It is written even when the snapshot box is off.
-		rule.Comment(keyComboBox.Text);
+		rule.TargetX((int)targetXUpDown.Value);
+		rule.TargetY((int)targetYUpDown.Value);
+		rule.TargetWidth((int)targetWidthUpDown.Value);
+		rule.TargetHeight((int)targetHeightUpDown.Value);
+		// HotkeyKey holds the hotkey key name. It is written even when the hotkey box is off.
+		rule.HotkeyKey(keyComboBox.Text);
 
-		rule.HasSnapshot(snapshotCheckBox.Checked);
-		rule.Frozen(frozenCheckBox.Checked);
-		rule.Sealed(sealedCheckBox.Checked);
-		rule.Tracked(trackedCheckBox.Checked);
-		rule.Verified(verifiedCheckBox.Checked);
+		rule.HotkeyEnabled(hotkeyCheckBox.Checked);
+		rule.HotkeyAlt(altCheckBox.Checked);
+		rule.HotkeyWin(winCheckBox.Checked);
+		rule.HotkeyCtrl(ctrlCheckBox.Checked);
+		rule.HotkeyShift(shiftCheckBox.Checked);
 
 		// None is the fallback, matching the default branch in LoadRule.
 		if (normalRadioButton.Checked) { rule.Kind(AnchorMode.Normal); }
@@ -305,7 +305,7 @@ public sealed partial class PageSettingsForm : Form
 
 	private bool ValidateInput()
 	{
-		// Age and limits count as criteria too, so a rule with only those passes this check. The
+		// Screen and bounds count as criteria too, so a rule with only those passes this check. The
 		// first failing check shows its warning and returns false; no later check runs.
 		if (CountCriteria() == 0)
 		{
@@ -341,8 +341,8 @@ public sealed partial class PageSettingsForm : Form
 		if (pathCheckBox.Checked) { var save = pathTextBox.Text.Trim(); if (!editedRule.CompilePath(save, pathRegexCheckBox.Checked)) { ShowPatternError(save); return false; } }
 		if (authorCheckBox.Checked) { var backup = authorTextBox.Text.Trim(); if (!editedRule.CompileAuthor(backup, authorRegexCheckBox.Checked)) { ShowPatternError(backup); return false; } }
 
-		// A snapshot needs a key, because the key name is what gets registered and stored.
-		if (snapshotCheckBox.Checked && String.IsNullOrEmpty(keyComboBox.Text))
+		// A hotkey needs a key, because the key name is what gets registered and stored.
+		if (hotkeyCheckBox.Checked && String.IsNullOrEmpty(keyComboBox.Text))
 		{
 			MessageBox.Show(this, Localizer.GetString(StringTable.GetString(1296082765)), Localizer.GetString(StringTable.GetString(1296082729)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			return false;
@@ -366,15 +366,15 @@ public sealed partial class PageSettingsForm : Form
 
 	/// <summary>
 	/// Returns false only when registration fails, and OnOkClick then skips SaveRule. Turning the
-	/// snapshot off still counts as a change and sets committed without a registration call.
+	/// hotkey off still counts as a change and sets committed without a registration call.
 	/// </summary>
 	private bool RegisterHotkey()
 	{
 		if (HotkeyChanged())
 		{
-			if (snapshotCheckBox.Checked)
+			if (hotkeyCheckBox.Checked)
 			{
-				var profile = new KeyProfile(keyComboBox.Text, sealedCheckBox.Checked, trackedCheckBox.Checked, verifiedCheckBox.Checked, frozenCheckBox.Checked);
+				var profile = new KeyProfile(keyComboBox.Text, winCheckBox.Checked, ctrlCheckBox.Checked, shiftCheckBox.Checked, altCheckBox.Checked);
 				if (!AppHost.GetHotKeysHandler().IsRuleHotKeyValid(profile))
 				{
 					MessageBox.Show(this, Localizer.GetString(StringTable.GetString(1296082614)), Localizer.GetString(StringTable.GetString(1296082729)), MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -398,44 +398,45 @@ public sealed partial class PageSettingsForm : Form
 		// Cleared for the whole pass; every Checked write below would otherwise call back into
 		// this method.
 		handleChanges = false;
-		EnableHotkey(snapshotCheckBox.Checked);
+		EnableHotkey(hotkeyCheckBox.Checked);
 		EnableName(nameCheckBox.Checked);
 		EnablePath(pathCheckBox.Checked);
 		EnableAuthor(authorCheckBox.Checked);
 		EnableTags(tagsCheckBox.Checked);
-		EnableLimits(limitsCheckBox.Checked);
-		EnableAge(ageCheckBox.Checked);
+		EnableBounds(boundsCheckBox.Checked);
+		EnableScreen(screenCheckBox.Checked);
 
 		noneRadioButton.Enabled = true;
 		normalRadioButton.Enabled = true;
 		maximizedRadioButton.Enabled = true;
 		minimizedRadioButton.Enabled = true;
 
-		// No-store and no-cache each disable the other. No-store rules out minimized and no-cache
-		// rules out maximized, and a forbidden choice falls back to none. If a loaded rule has
-		// both set, both blocks run and the later one decides the shared radio states.
-		if (noStoreCheckBox.Checked)
+		// The minimized and maximized conditions each disable the other. The first rules out
+		// minimizing and the second maximizing, and a forbidden choice falls back to none. If a
+		// loaded rule has both set, both blocks run and the later one decides the shared radio
+		// states.
+		if (isMinimizedCheckBox.Checked)
 		{
-			noCacheCheckBox.Enabled = false;
+			isMaximizedCheckBox.Enabled = false;
 			if (minimizedRadioButton.Checked) { minimizedRadioButton.Checked = false; noneRadioButton.Checked = true; }
 			noneRadioButton.Enabled = true;
 			normalRadioButton.Enabled = true;
 			minimizedRadioButton.Enabled = false;
 			maximizedRadioButton.Enabled = true;
 		}
-		if (noCacheCheckBox.Checked)
+		if (isMaximizedCheckBox.Checked)
 		{
-			noStoreCheckBox.Enabled = false;
+			isMinimizedCheckBox.Enabled = false;
 			if (maximizedRadioButton.Checked) { maximizedRadioButton.Checked = false; noneRadioButton.Checked = true; }
 			noneRadioButton.Enabled = true;
 			normalRadioButton.Enabled = true;
 			minimizedRadioButton.Enabled = true;
 			maximizedRadioButton.Enabled = false;
 		}
-		if (!noStoreCheckBox.Checked && !noCacheCheckBox.Checked)
+		if (!isMinimizedCheckBox.Checked && !isMaximizedCheckBox.Checked)
 		{
-			noCacheCheckBox.Enabled = true;
-			noStoreCheckBox.Enabled = true;
+			isMaximizedCheckBox.Enabled = true;
+			isMinimizedCheckBox.Enabled = true;
 			noneRadioButton.Enabled = true;
 			normalRadioButton.Enabled = true;
 			minimizedRadioButton.Enabled = true;
@@ -446,95 +447,95 @@ public sealed partial class PageSettingsForm : Form
 		// values, so the dependent number fields end up disabled too.
 		if (minimizedRadioButton.Checked)
 		{
-			compressedCheckBox.Enabled = false;
-			sharedCheckBox.Enabled = false;
-			indexedCheckBox.Enabled = false;
-			cacheableCheckBox.Enabled = false;
+			moveToScreenCheckBox.Enabled = false;
+			moveByCheckBox.Enabled = false;
+			setPositionCheckBox.Enabled = false;
+			setSizeCheckBox.Enabled = false;
 			pinnedCheckBox.Enabled = false;
-			lockedCheckBox.Enabled = false;
+			unpinnedCheckBox.Enabled = false;
 			hiddenCheckBox.Enabled = false;
-			archivedCheckBox.Enabled = false;
-			compressedCheckBox.Checked = false;
-			sharedCheckBox.Checked = false;
-			indexedCheckBox.Checked = false;
-			cacheableCheckBox.Checked = false;
+			shownCheckBox.Enabled = false;
+			moveToScreenCheckBox.Checked = false;
+			moveByCheckBox.Checked = false;
+			setPositionCheckBox.Checked = false;
+			setSizeCheckBox.Checked = false;
 			pinnedCheckBox.Checked = false;
-			lockedCheckBox.Checked = false;
+			unpinnedCheckBox.Checked = false;
 			hiddenCheckBox.Checked = false;
-			archivedCheckBox.Checked = false;
-			EnableRetain(sharedCheckBox.Checked);
-			EnableDepth(indexedCheckBox.Checked);
-			EnableOffset(cacheableCheckBox.Checked);
-			EnablePriority(compressedCheckBox.Checked);
+			shownCheckBox.Checked = false;
+			EnableOffset(moveByCheckBox.Checked);
+			EnablePosition(setPositionCheckBox.Checked);
+			EnableSize(setSizeCheckBox.Checked);
+			EnableTargetScreen(moveToScreenCheckBox.Checked);
 		}
 		else if (maximizedRadioButton.Checked)
 		{
-			compressedCheckBox.Enabled = true;
-			sharedCheckBox.Enabled = false;
-			indexedCheckBox.Enabled = false;
-			cacheableCheckBox.Enabled = false;
+			moveToScreenCheckBox.Enabled = true;
+			moveByCheckBox.Enabled = false;
+			setPositionCheckBox.Enabled = false;
+			setSizeCheckBox.Enabled = false;
 			pinnedCheckBox.Enabled = true;
-			lockedCheckBox.Enabled = true;
+			unpinnedCheckBox.Enabled = true;
 			hiddenCheckBox.Enabled = true;
-			archivedCheckBox.Enabled = true;
-			sharedCheckBox.Checked = false;
-			indexedCheckBox.Checked = false;
-			cacheableCheckBox.Checked = false;
-			EnableRetain(sharedCheckBox.Checked);
-			EnableDepth(indexedCheckBox.Checked);
-			EnableOffset(cacheableCheckBox.Checked);
-			EnablePriority(compressedCheckBox.Checked);
+			shownCheckBox.Enabled = true;
+			moveByCheckBox.Checked = false;
+			setPositionCheckBox.Checked = false;
+			setSizeCheckBox.Checked = false;
+			EnableOffset(moveByCheckBox.Checked);
+			EnablePosition(setPositionCheckBox.Checked);
+			EnableSize(setSizeCheckBox.Checked);
+			EnableTargetScreen(moveToScreenCheckBox.Checked);
 		}
 		else if (normalRadioButton.Checked)
 		{
-			compressedCheckBox.Enabled = true;
-			sharedCheckBox.Enabled = true;
-			indexedCheckBox.Enabled = true;
-			cacheableCheckBox.Enabled = true;
+			moveToScreenCheckBox.Enabled = true;
+			moveByCheckBox.Enabled = true;
+			setPositionCheckBox.Enabled = true;
+			setSizeCheckBox.Enabled = true;
 			pinnedCheckBox.Enabled = true;
-			lockedCheckBox.Enabled = true;
+			unpinnedCheckBox.Enabled = true;
 			hiddenCheckBox.Enabled = true;
-			archivedCheckBox.Enabled = true;
-			EnableRetain(sharedCheckBox.Checked);
-			EnableDepth(indexedCheckBox.Checked);
-			EnableOffset(cacheableCheckBox.Checked);
-			EnablePriority(compressedCheckBox.Checked);
+			shownCheckBox.Enabled = true;
+			EnableOffset(moveByCheckBox.Checked);
+			EnablePosition(setPositionCheckBox.Checked);
+			EnableSize(setSizeCheckBox.Checked);
+			EnableTargetScreen(moveToScreenCheckBox.Checked);
 		}
 		else
 		{
-			compressedCheckBox.Enabled = true;
-			sharedCheckBox.Enabled = true;
-			indexedCheckBox.Enabled = true;
-			cacheableCheckBox.Enabled = true;
+			moveToScreenCheckBox.Enabled = true;
+			moveByCheckBox.Enabled = true;
+			setPositionCheckBox.Enabled = true;
+			setSizeCheckBox.Enabled = true;
 			pinnedCheckBox.Enabled = true;
-			lockedCheckBox.Enabled = true;
+			unpinnedCheckBox.Enabled = true;
 			hiddenCheckBox.Enabled = true;
-			archivedCheckBox.Enabled = true;
-			EnableRetain(sharedCheckBox.Checked);
-			EnableDepth(indexedCheckBox.Checked);
-			EnableOffset(cacheableCheckBox.Checked);
-			EnablePriority(compressedCheckBox.Checked);
+			shownCheckBox.Enabled = true;
+			EnableOffset(moveByCheckBox.Checked);
+			EnablePosition(setPositionCheckBox.Checked);
+			EnableSize(setSizeCheckBox.Checked);
+			EnableTargetScreen(moveToScreenCheckBox.Checked);
 		}
 
-		// Pinned and locked exclude each other, and so do hidden and archived. The first box wins
+		// Pinned and unpinned exclude each other, and so do hidden and shown. The first box wins
 		// when both were set. The blocks above re-enable all four flags on each pass (unless
 		// minimized), so unchecking one frees the other.
 		if (pinnedCheckBox.Checked)
 		{
-			lockedCheckBox.Checked = false;
-			lockedCheckBox.Enabled = false;
+			unpinnedCheckBox.Checked = false;
+			unpinnedCheckBox.Enabled = false;
 		}
-		else if (lockedCheckBox.Checked)
+		else if (unpinnedCheckBox.Checked)
 		{
 			pinnedCheckBox.Checked = false;
 			pinnedCheckBox.Enabled = false;
 		}
 		if (hiddenCheckBox.Checked)
 		{
-			archivedCheckBox.Checked = false;
-			archivedCheckBox.Enabled = false;
+			shownCheckBox.Checked = false;
+			shownCheckBox.Enabled = false;
 		}
-		else if (archivedCheckBox.Checked)
+		else if (shownCheckBox.Checked)
 		{
 			hiddenCheckBox.Checked = false;
 			hiddenCheckBox.Enabled = false;
@@ -570,49 +571,49 @@ public sealed partial class PageSettingsForm : Form
 		tagsRegexCheckBox.Enabled = enabled;
 	}
 
-	private void EnableAge(bool enabled)
+	private void EnableScreen(bool enabled)
 	{
-		minimumAgeUpDown.Enabled = enabled;
+		screenUpDown.Enabled = enabled;
 	}
 
-	private void EnableLimits(bool enabled)
+	private void EnableBounds(bool enabled)
 	{
-		thumbWidthUpDown.Enabled = enabled;
-		thumbHeightUpDown.Enabled = enabled;
-		maxWidthUpDown.Enabled = enabled;
-		maxHeightUpDown.Enabled = enabled;
+		xUpDown.Enabled = enabled;
+		yUpDown.Enabled = enabled;
+		widthUpDown.Enabled = enabled;
+		heightUpDown.Enabled = enabled;
 	}
 
 	private void EnableHotkey(bool enabled)
 	{
-		frozenCheckBox.Enabled = enabled;
-		sealedCheckBox.Enabled = enabled;
-		trackedCheckBox.Enabled = enabled;
-		verifiedCheckBox.Enabled = enabled;
+		altCheckBox.Enabled = enabled;
+		winCheckBox.Enabled = enabled;
+		ctrlCheckBox.Enabled = enabled;
+		shiftCheckBox.Enabled = enabled;
 		keyComboBox.Enabled = enabled;
 	}
 
-	private void EnablePriority(bool enabled)
+	private void EnableTargetScreen(bool enabled)
 	{
-		priorityUpDown.Enabled = enabled;
-	}
-
-	private void EnableRetain(bool enabled)
-	{
-		retainDaysUpDown.Enabled = enabled;
-		retainCountUpDown.Enabled = enabled;
-	}
-
-	private void EnableDepth(bool enabled)
-	{
-		depthUpDown.Enabled = enabled;
-		weightUpDown.Enabled = enabled;
+		targetScreenUpDown.Enabled = enabled;
 	}
 
 	private void EnableOffset(bool enabled)
 	{
 		offsetXUpDown.Enabled = enabled;
 		offsetYUpDown.Enabled = enabled;
+	}
+
+	private void EnablePosition(bool enabled)
+	{
+		targetXUpDown.Enabled = enabled;
+		targetYUpDown.Enabled = enabled;
+	}
+
+	private void EnableSize(bool enabled)
+	{
+		targetWidthUpDown.Enabled = enabled;
+		targetHeightUpDown.Enabled = enabled;
 	}
 
 	private void MarkInvalidValues()
@@ -623,34 +624,34 @@ public sealed partial class PageSettingsForm : Form
 		var defaultColor = SystemColors.Window;
 		int screenCount = Screen.AllScreens.Length;
 
-		priorityUpDown.BackColor = defaultColor;
-		minimumAgeUpDown.BackColor = defaultColor;
-		thumbWidthUpDown.BackColor = defaultColor;
-		thumbHeightUpDown.BackColor = defaultColor;
-		maxWidthUpDown.BackColor = defaultColor;
-		maxHeightUpDown.BackColor = defaultColor;
-		depthUpDown.BackColor = defaultColor;
-		weightUpDown.BackColor = defaultColor;
-		offsetXUpDown.BackColor = defaultColor;
-		offsetYUpDown.BackColor = defaultColor;
+		targetScreenUpDown.BackColor = defaultColor;
+		screenUpDown.BackColor = defaultColor;
+		xUpDown.BackColor = defaultColor;
+		yUpDown.BackColor = defaultColor;
+		widthUpDown.BackColor = defaultColor;
+		heightUpDown.BackColor = defaultColor;
+		targetXUpDown.BackColor = defaultColor;
+		targetYUpDown.BackColor = defaultColor;
+		targetWidthUpDown.BackColor = defaultColor;
+		targetHeightUpDown.BackColor = defaultColor;
 
-		if (ageCheckBox.Checked)
+		if (screenCheckBox.Checked)
 		{
-			int screen = (int)minimumAgeUpDown.Value;
+			int screen = (int)screenUpDown.Value;
 			// An index below the first or past the last screen leaves nothing to measure against,
 			// so the size fields are marked along with it.
 			if (screen < 0 || screen > screenCount - 1)
 			{
-				minimumAgeUpDown.BackColor = BackColor;
-				if (limitsCheckBox.Checked)
+				screenUpDown.BackColor = BackColor;
+				if (boundsCheckBox.Checked)
 				{
-					thumbWidthUpDown.BackColor = BackColor;
-					thumbHeightUpDown.BackColor = BackColor;
-					maxWidthUpDown.BackColor = BackColor;
-					maxHeightUpDown.BackColor = BackColor;
+					xUpDown.BackColor = BackColor;
+					yUpDown.BackColor = BackColor;
+					widthUpDown.BackColor = BackColor;
+					heightUpDown.BackColor = BackColor;
 				}
 			}
-			else if (limitsCheckBox.Checked)
+			else if (boundsCheckBox.Checked)
 			{
 				int boundsWidth = Screen.AllScreens[screen].Bounds.Width;
 				int boundsHeight = Screen.AllScreens[screen].Bounds.Height;
@@ -664,34 +665,34 @@ public sealed partial class PageSettingsForm : Form
 
 				// Far edge = position + size. Example: x 100 with width 1850 gives right 1950,
 				// which exceeds maxX 1920, so the width field turns red.
-				int right = (int)(thumbWidthUpDown.Value + maxWidthUpDown.Value);
-				int bottom = (int)(thumbHeightUpDown.Value + maxHeightUpDown.Value);
-				if (thumbWidthUpDown.Value < 0 || thumbWidthUpDown.Value > maxX) { thumbWidthUpDown.BackColor = BackColor; }
-				if (thumbHeightUpDown.Value < 0 || thumbHeightUpDown.Value > maxY) { thumbHeightUpDown.BackColor = BackColor; }
-				if (right > maxX) { maxWidthUpDown.BackColor = BackColor; }
-				if (bottom > maxY) { maxHeightUpDown.BackColor = BackColor; }
+				int right = (int)(xUpDown.Value + widthUpDown.Value);
+				int bottom = (int)(yUpDown.Value + heightUpDown.Value);
+				if (xUpDown.Value < 0 || xUpDown.Value > maxX) { xUpDown.BackColor = BackColor; }
+				if (yUpDown.Value < 0 || yUpDown.Value > maxY) { yUpDown.BackColor = BackColor; }
+				if (right > maxX) { widthUpDown.BackColor = BackColor; }
+				if (bottom > maxY) { heightUpDown.BackColor = BackColor; }
 			}
 		}
-		if (compressedCheckBox.Checked)
+		if (moveToScreenCheckBox.Checked)
 		{
-			var targetScreen = (int)priorityUpDown.Value;
-			// Same scheme for the target screen. Position and offset fields are marked only when
+			var targetScreen = (int)targetScreenUpDown.Value;
+			// Same scheme for the target screen. Position and size fields are marked only when
 			// their own boxes are checked.
 			if (targetScreen < 0 || targetScreen > screenCount - 1)
 			{
-				priorityUpDown.BackColor = BackColor;
-				if (indexedCheckBox.Checked)
+				targetScreenUpDown.BackColor = BackColor;
+				if (setPositionCheckBox.Checked)
 				{
-					depthUpDown.BackColor = BackColor;
-					weightUpDown.BackColor = BackColor;
+					targetXUpDown.BackColor = BackColor;
+					targetYUpDown.BackColor = BackColor;
 				}
-				if (cacheableCheckBox.Checked)
+				if (setSizeCheckBox.Checked)
 				{
-					offsetXUpDown.BackColor = BackColor;
-					offsetYUpDown.BackColor = BackColor;
+					targetWidthUpDown.BackColor = BackColor;
+					targetHeightUpDown.BackColor = BackColor;
 				}
 			}
-			else if (indexedCheckBox.Checked)
+			else if (setPositionCheckBox.Checked)
 			{
 				int targetBoundsWidth = Screen.AllScreens[targetScreen].Bounds.Width;
 				int targetBoundsHeight = Screen.AllScreens[targetScreen].Bounds.Height;
@@ -701,17 +702,17 @@ public sealed partial class PageSettingsForm : Form
 				int targetMaxX = (int)(targetBoundsWidth - (targetBoundsWidth - targetWorkWidth));
 				int targetMaxY = (int)(targetBoundsHeight - (targetBoundsHeight - targetWorkHeight));
 
-				if (depthUpDown.Value < 0 || depthUpDown.Value > targetMaxX) { depthUpDown.BackColor = BackColor; }
-				if (weightUpDown.Value < 0 || weightUpDown.Value > targetMaxY) { weightUpDown.BackColor = BackColor; }
+				if (targetXUpDown.Value < 0 || targetXUpDown.Value > targetMaxX) { targetXUpDown.BackColor = BackColor; }
+				if (targetYUpDown.Value < 0 || targetYUpDown.Value > targetMaxY) { targetYUpDown.BackColor = BackColor; }
 
-				if (cacheableCheckBox.Checked)
+				if (setSizeCheckBox.Checked)
 				{
-					// Example: depth 1800 plus offsetX 200 gives 2000, which exceeds a target
-					// working width of 1920, so offsetX turns red.
-					int targetRight = (int)(depthUpDown.Value + offsetXUpDown.Value);
-					int targetBottom = (int)(weightUpDown.Value + offsetYUpDown.Value);
-					if (targetRight > targetMaxX) { offsetXUpDown.BackColor = BackColor; }
-					if (targetBottom > targetMaxY) { offsetYUpDown.BackColor = BackColor; }
+					// Example: x 1800 plus width 200 gives 2000, which exceeds a target
+					// working width of 1920, so the width turns red.
+					int targetRight = (int)(targetXUpDown.Value + targetWidthUpDown.Value);
+					int targetBottom = (int)(targetYUpDown.Value + targetHeightUpDown.Value);
+					if (targetRight > targetMaxX) { targetWidthUpDown.BackColor = BackColor; }
+					if (targetBottom > targetMaxY) { targetHeightUpDown.BackColor = BackColor; }
 				}
 			}
 		}

@@ -7,8 +7,8 @@ public static class RuleFinder
 {
 	/// <summary>
 	/// The windows that meet every enabled condition of the rule, whose matchers must be compiled:
-	/// the four patterns, the screen index (age), the position and size (limits), minimized
-	/// (NoStore), maximized (NoCache) and visible (MustRevalidate and IsPrivate).
+	/// the four patterns, the screen index, the position and size (bounds), minimized
+	/// (IsMinimized), maximized (IsMaximized) and visible (MustRevalidate and IsPrivate).
 	/// </summary>
 	public static IList<PageRule> FindMatches(CacheRule rule, IList<PageRule> windows)
 	{
@@ -20,10 +20,10 @@ public static class RuleFinder
 			if (rule.PathEnabled() && !rule.MatchesPath(window.ProgramPath())) { continue; }
 			if (rule.AuthorEnabled() && !rule.MatchesAuthor(window.Author())) { continue; }
 			if (rule.TagsEnabled() && !rule.MatchesTags(window.Tags())) { continue; }
-			if (rule.AgeEnabled() && placement.Screen() != rule.MinimumAge()) { continue; }
-			if (rule.LimitsEnabled() && (placement.X() != rule.ThumbWidth() || placement.Y() != rule.ThumbHeight() || placement.Width() != rule.MaxWidth() || placement.Height() != rule.MaxHeight())) { continue; }
-			if (rule.NoStore() && !window.IsMinimized()) { continue; }
-			if (rule.NoCache() && !window.IsMaximized()) { continue; }
+			if (rule.ScreenEnabled() && placement.Screen() != rule.Screen()) { continue; }
+			if (rule.BoundsEnabled() && (placement.X() != rule.X() || placement.Y() != rule.Y() || placement.Width() != rule.Width() || placement.Height() != rule.Height())) { continue; }
+			if (rule.IsMinimized() && !window.IsMinimized()) { continue; }
+			if (rule.IsMaximized() && !window.IsMaximized()) { continue; }
 			if ((rule.MustRevalidate() || rule.IsPrivate()) && window.IsHidden()) { continue; }
 			found.Add(window);
 		}

@@ -56,8 +56,8 @@ public class EditorTests
 		Assert.Equal("Terminal", firstAfterTwoClicks);
 		Assert.Equal("Terminal", rule.NamePattern());
 		Assert.Equal("Terminal", Ui.Get<TextBox>(editor, "nameTextBox").Text);
-		Assert.Equal(40, Ui.Get<NumericUpDown>(editor, "depthUpDown").Value);
-		Assert.Equal(640, Ui.Get<NumericUpDown>(editor, "offsetXUpDown").Value);
+		Assert.Equal(40, Ui.Get<NumericUpDown>(editor, "targetXUpDown").Value);
+		Assert.Equal(640, Ui.Get<NumericUpDown>(editor, "targetWidthUpDown").Value);
 		editor.Close();
 	}
 
@@ -151,14 +151,14 @@ public class EditorTests
 		Assert.Equal("Calculator", found(r => { r.PathEnabled(true); r.PathIsRegex(true); r.PathPattern("calc$"); }));
 		Assert.Equal("Mail Inbox", found(r => { r.AuthorEnabled(true); r.AuthorIsRegex(true); r.AuthorPattern("TEAM"); }));
 		Assert.Equal("Terminal", found(r => { r.TagsEnabled(true); r.TagsIsRegex(true); r.TagsPattern("^shell$"); }));
-		Assert.Equal("Music Player,Calculator", found(r => { r.AgeEnabled(true); r.MinimumAge(1); }));
-		Assert.Equal("Terminal", found(r => { r.LimitsEnabled(true); r.ThumbWidth(40); r.ThumbHeight(40); r.MaxWidth(640); r.MaxHeight(400); }));
-		Assert.Equal(string.Empty, found(r => { r.LimitsEnabled(true); r.ThumbWidth(40); r.ThumbHeight(40); r.MaxWidth(640); r.MaxHeight(401); }));
-		Assert.Equal("Music Player", found(r => r.NoStore(true)));
-		Assert.Equal("Mail Inbox", found(r => r.NoCache(true)));
+		Assert.Equal("Music Player,Calculator", found(r => { r.ScreenEnabled(true); r.Screen(1); }));
+		Assert.Equal("Terminal", found(r => { r.BoundsEnabled(true); r.X(40); r.Y(40); r.Width(640); r.Height(400); }));
+		Assert.Equal(string.Empty, found(r => { r.BoundsEnabled(true); r.X(40); r.Y(40); r.Width(640); r.Height(401); }));
+		Assert.Equal("Music Player", found(r => r.IsMinimized(true)));
+		Assert.Equal("Mail Inbox", found(r => r.IsMaximized(true)));
 		Assert.Equal("Notes - Editor,Terminal,Mail Inbox,Music Player", found(r => r.MustRevalidate(true)));
 		Assert.Equal("Notes - Editor,Terminal,Mail Inbox,Music Player", found(r => r.IsPrivate(true)));
-		Assert.Equal("Mail Inbox", found(r => { r.NameEnabled(true); r.NameIsRegex(true); r.NamePattern("^M"); r.NoCache(true); }));
+		Assert.Equal("Mail Inbox", found(r => { r.NameEnabled(true); r.NameIsRegex(true); r.NamePattern("^M"); r.IsMaximized(true); }));
 		Assert.Equal(string.Empty, found(r => { r.NameEnabled(true); r.NamePattern("Terminal"); }));
 	}
 
@@ -169,17 +169,17 @@ public class EditorTests
 		IList<PageRule> windows = new LayoutItem("test").Windows();
 		CacheRule rule = new CacheRule();
 		rule.Kind(AnchorMode.Maximized);
-		rule.Compressed(true);
-		rule.Priority(1);
-		rule.Indexed(true);
-		rule.Depth(10);
-		rule.Weight(20);
-		rule.Cacheable(true);
-		rule.OffsetX(300);
-		rule.OffsetY(200);
-		rule.Shared(true);
-		rule.RetainDays(5);
-		rule.RetainCount(-5);
+		rule.MoveToScreen(true);
+		rule.TargetScreen(1);
+		rule.SetPosition(true);
+		rule.TargetX(10);
+		rule.TargetY(20);
+		rule.SetSize(true);
+		rule.TargetWidth(300);
+		rule.TargetHeight(200);
+		rule.MoveBy(true);
+		rule.OffsetX(5);
+		rule.OffsetY(-5);
 		rule.Pinned(true);
 		rule.Hidden(true);
 		DesktopWindow notes = DesktopWindow.Windows()[0];
@@ -198,8 +198,8 @@ public class EditorTests
 
 		CacheRule other = new CacheRule();
 		other.Kind(AnchorMode.Normal);
-		other.Locked(true);
-		other.Archived(true);
+		other.Unpinned(true);
+		other.Shown(true);
 		windows[4].Apply(other);
 		windows[2].Apply(other);
 		windows[1].Apply(other);
@@ -235,13 +235,13 @@ public class EditorTests
 	{
 		Ui.Start();
 		PageSettingsForm editor = Editor(new CacheRule(new LayoutItem("test")));
-		Ui.Get<CheckBox>(editor, "ageCheckBox").Checked = true;
-		Ui.Get<CheckBox>(editor, "limitsCheckBox").Checked = true;
-		Ui.Get<CheckBox>(editor, "compressedCheckBox").Checked = true;
-		Ui.Get<CheckBox>(editor, "indexedCheckBox").Checked = true;
-		Ui.Get<NumericUpDown>(editor, "minimumAgeUpDown").Value = -1;
-		Ui.Get<NumericUpDown>(editor, "priorityUpDown").Value = -1;
-		foreach (string field in new[] { "minimumAgeUpDown", "thumbWidthUpDown", "priorityUpDown", "depthUpDown" })
+		Ui.Get<CheckBox>(editor, "screenCheckBox").Checked = true;
+		Ui.Get<CheckBox>(editor, "boundsCheckBox").Checked = true;
+		Ui.Get<CheckBox>(editor, "moveToScreenCheckBox").Checked = true;
+		Ui.Get<CheckBox>(editor, "setPositionCheckBox").Checked = true;
+		Ui.Get<NumericUpDown>(editor, "screenUpDown").Value = -1;
+		Ui.Get<NumericUpDown>(editor, "targetScreenUpDown").Value = -1;
+		foreach (string field in new[] { "screenUpDown", "xUpDown", "targetScreenUpDown", "targetXUpDown" })
 		{
 			Assert.Equal(Color.LightCoral, Ui.Get<NumericUpDown>(editor, field).BackColor);
 		}
@@ -265,7 +265,7 @@ public class EditorTests
 		Assert.Equal(StringTable.GetString(1296076321), ok(EditorWithRegexName("  ")));
 		Assert.Equal(StringTable.GetString(1296075917), ok(EditorWithRegexName("(")));
 		PageSettingsForm noKey = EditorWithRegexName("^Notes");
-		Ui.Get<CheckBox>(noKey, "snapshotCheckBox").Checked = true;
+		Ui.Get<CheckBox>(noKey, "hotkeyCheckBox").Checked = true;
 		Assert.Equal(StringTable.GetString(1296082765), ok(noKey));
 		Assert.Null(rule.NamePattern());
 	}
@@ -280,18 +280,18 @@ public class EditorTests
 		Ui.Get<CheckBox>(editor, "nameCheckBox").Checked = true;
 		Ui.Get<CheckBox>(editor, "nameRegexCheckBox").Checked = true;
 		Ui.Get<TextBox>(editor, "nameTextBox").Text = "^Notes";
-		Ui.Get<CheckBox>(editor, "snapshotCheckBox").Checked = true;
+		Ui.Get<CheckBox>(editor, "hotkeyCheckBox").Checked = true;
 		Ui.Get<ComboBox>(editor, "keyComboBox").SelectedItem = "F5";
-		Ui.Get<CheckBox>(editor, "trackedCheckBox").Checked = true;
-		Ui.Get<CheckBox>(editor, "frozenCheckBox").Checked = true;
+		Ui.Get<CheckBox>(editor, "ctrlCheckBox").Checked = true;
+		Ui.Get<CheckBox>(editor, "altCheckBox").Checked = true;
 		string[] shown = Ui.AnswerMessage("OK");
 		Ui.Click(editor, "okButton");
 		Assert.Equal(StringTable.GetString(1296082614), shown[0]);
-		Assert.False(rule.HasSnapshot());
+		Assert.False(rule.HotkeyEnabled());
 
 		Ui.Get<ComboBox>(editor, "keyComboBox").SelectedItem = "F6";
 		Ui.Click(editor, "okButton");
 		Assert.True(editor.IsCommitted());
-		Assert.Equal("Ctrl+Alt+F6", rule.CreateSnapshot().ToString());
+		Assert.Equal("Ctrl+Alt+F6", rule.CreateHotkey().ToString());
 	}
 }

@@ -56,7 +56,7 @@ public class MainWindowTests
 		Assert.Equal(5, layout.Rules().Count);
 		Assert.Same(layout, layout.Rules()[3].Criteria());
 		Assert.Equal(before.Describe(), layout.Rules()[3].Describe());
-		Assert.Equal(before.Depth(), layout.Rules()[3].Depth());
+		Assert.Equal(before.TargetX(), layout.Rules()[3].TargetX());
 		Assert.Equal(5, Ui.Get<ListView>(Window(), "rulesListView").Items.Count);
 	}
 
@@ -68,8 +68,8 @@ public class MainWindowTests
 		CacheRule rule = AppHost.GetLayoutList().Items()[0].Rules()[1];
 		rule.NameIsRegex(true);
 		rule.CompileMatchers();
-		rule.Locked(true);
-		rule.Depth(7);
+		rule.Unpinned(true);
+		rule.TargetX(7);
 		Ui.Click(Window(), "recallButton");
 		Assert.False(DesktopWindow.Windows()[1].Topmost());
 		Assert.Equal(7, DesktopWindow.Windows()[1].Bounds().X);
@@ -87,7 +87,7 @@ public class MainWindowTests
 		rule.NameIsRegex(true);
 		rule.CompileMatchers();
 		rule.Hidden(true);
-		AppHost.GetLayoutList().Items()[0].Rules()[0].Archived(true);
+		AppHost.GetLayoutList().Items()[0].Rules()[0].Shown(true);
 		Window().RecallLastDockedLayoutHotKeyPressEvent(null, new HandledEventArgs());
 		Assert.False(DesktopWindow.Windows()[0].Visible());
 	}

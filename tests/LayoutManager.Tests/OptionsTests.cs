@@ -191,7 +191,7 @@ public class OptionsTests
 		rule.NameIsRegex(true);
 		rule.CompileMatchers();
 		rule.Pinned(false);
-		rule.Locked(true);
+		rule.Unpinned(true);
 		Ui.Press(AppHost.GetMainWindow(), Keys.R | Keys.Control);
 		Assert.False(DesktopWindow.Windows()[1].Topmost());
 	}
