@@ -45,12 +45,10 @@ public sealed partial class PageSettingsForm : Form
 		InitializeComponent();
 		referenceRule = reference;
 		highlightInvalid = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084891)).GetBoolValue();
-		string keyCode;
 		// The combo is a DropDownList, so its Text is either one of these Keys names or empty.
-		foreach (Keys keyCodes in AppHost.GetSupportedKeys())
+		foreach (Keys key in AppHost.GetSupportedKeys())
 		{
-			keyCode = Enum.GetName(typeof(Keys), keyCodes);
-			keyComboBox.Items.Add(keyCode);
+			keyComboBox.Items.Add(Enum.GetName(typeof(Keys), key));
 		}
 
 		// The labels show the index of the primary screen. The screen and target screen are compared
@@ -337,9 +335,9 @@ public sealed partial class PageSettingsForm : Form
 
 		// Only name, path and author are compiled here; tags are checked only for being non-empty.
 		// Compilation runs on editedRule even when Test or Apply called this method.
-		if (nameCheckBox.Checked) { var path = nameTextBox.Text.Trim(); if (!editedRule.CompileName(path, nameRegexCheckBox.Checked)) { ShowPatternError(path); return false; } }
-		if (pathCheckBox.Checked) { var save = pathTextBox.Text.Trim(); if (!editedRule.CompilePath(save, pathRegexCheckBox.Checked)) { ShowPatternError(save); return false; } }
-		if (authorCheckBox.Checked) { var backup = authorTextBox.Text.Trim(); if (!editedRule.CompileAuthor(backup, authorRegexCheckBox.Checked)) { ShowPatternError(backup); return false; } }
+		if (nameCheckBox.Checked) { var pattern = nameTextBox.Text.Trim(); if (!editedRule.CompileName(pattern, nameRegexCheckBox.Checked)) { ShowPatternError(pattern); return false; } }
+		if (pathCheckBox.Checked) { var pattern = pathTextBox.Text.Trim(); if (!editedRule.CompilePath(pattern, pathRegexCheckBox.Checked)) { ShowPatternError(pattern); return false; } }
+		if (authorCheckBox.Checked) { var pattern = authorTextBox.Text.Trim(); if (!editedRule.CompileAuthor(pattern, authorRegexCheckBox.Checked)) { ShowPatternError(pattern); return false; } }
 
 		// A hotkey needs a key, because the key name is what gets registered and stored.
 		if (hotkeyCheckBox.Checked && String.IsNullOrEmpty(keyComboBox.Text))
@@ -620,7 +618,7 @@ public sealed partial class PageSettingsForm : Form
 	{
 		// Every pass resets all colours first, so a field that became valid loses its red.
 		if (!highlightInvalid) { return; }
-		var BackColor = Color.LightCoral;
+		var invalidColor = Color.LightCoral;
 		var defaultColor = SystemColors.Window;
 		int screenCount = Screen.AllScreens.Length;
 
@@ -642,13 +640,13 @@ public sealed partial class PageSettingsForm : Form
 			// so the size fields are marked along with it.
 			if (screen < 0 || screen > screenCount - 1)
 			{
-				screenUpDown.BackColor = BackColor;
+				screenUpDown.BackColor = invalidColor;
 				if (boundsCheckBox.Checked)
 				{
-					xUpDown.BackColor = BackColor;
-					yUpDown.BackColor = BackColor;
-					widthUpDown.BackColor = BackColor;
-					heightUpDown.BackColor = BackColor;
+					xUpDown.BackColor = invalidColor;
+					yUpDown.BackColor = invalidColor;
+					widthUpDown.BackColor = invalidColor;
+					heightUpDown.BackColor = invalidColor;
 				}
 			}
 			else if (boundsCheckBox.Checked)
@@ -660,17 +658,17 @@ public sealed partial class PageSettingsForm : Form
 
 				// Both expressions reduce to the working-area size. Example: bounds 1920x1080 with
 				// working area 1920x1040 gives maxX 1920 and maxY 1040.
-				int maxX = (int)(boundsWidth - (boundsWidth - workWidth));
-				int maxY = (int)(boundsHeight - (boundsHeight - workHeight));
+				int maxX = boundsWidth - (boundsWidth - workWidth);
+				int maxY = boundsHeight - (boundsHeight - workHeight);
 
 				// Far edge = position + size. Example: x 100 with width 1850 gives right 1950,
 				// which exceeds maxX 1920, so the width field turns red.
 				int right = (int)(xUpDown.Value + widthUpDown.Value);
 				int bottom = (int)(yUpDown.Value + heightUpDown.Value);
-				if (xUpDown.Value < 0 || xUpDown.Value > maxX) { xUpDown.BackColor = BackColor; }
-				if (yUpDown.Value < 0 || yUpDown.Value > maxY) { yUpDown.BackColor = BackColor; }
-				if (right > maxX) { widthUpDown.BackColor = BackColor; }
-				if (bottom > maxY) { heightUpDown.BackColor = BackColor; }
+				if (xUpDown.Value < 0 || xUpDown.Value > maxX) { xUpDown.BackColor = invalidColor; }
+				if (yUpDown.Value < 0 || yUpDown.Value > maxY) { yUpDown.BackColor = invalidColor; }
+				if (right > maxX) { widthUpDown.BackColor = invalidColor; }
+				if (bottom > maxY) { heightUpDown.BackColor = invalidColor; }
 			}
 		}
 		if (moveToScreenCheckBox.Checked)
@@ -680,16 +678,16 @@ public sealed partial class PageSettingsForm : Form
 			// their own boxes are checked.
 			if (targetScreen < 0 || targetScreen > screenCount - 1)
 			{
-				targetScreenUpDown.BackColor = BackColor;
+				targetScreenUpDown.BackColor = invalidColor;
 				if (setPositionCheckBox.Checked)
 				{
-					targetXUpDown.BackColor = BackColor;
-					targetYUpDown.BackColor = BackColor;
+					targetXUpDown.BackColor = invalidColor;
+					targetYUpDown.BackColor = invalidColor;
 				}
 				if (setSizeCheckBox.Checked)
 				{
-					targetWidthUpDown.BackColor = BackColor;
-					targetHeightUpDown.BackColor = BackColor;
+					targetWidthUpDown.BackColor = invalidColor;
+					targetHeightUpDown.BackColor = invalidColor;
 				}
 			}
 			else if (setPositionCheckBox.Checked)
@@ -699,11 +697,11 @@ public sealed partial class PageSettingsForm : Form
 				int targetWorkWidth = Screen.AllScreens[targetScreen].WorkingArea.Width;
 				int targetWorkHeight = Screen.AllScreens[targetScreen].WorkingArea.Height;
 
-				int targetMaxX = (int)(targetBoundsWidth - (targetBoundsWidth - targetWorkWidth));
-				int targetMaxY = (int)(targetBoundsHeight - (targetBoundsHeight - targetWorkHeight));
+				int targetMaxX = targetBoundsWidth - (targetBoundsWidth - targetWorkWidth);
+				int targetMaxY = targetBoundsHeight - (targetBoundsHeight - targetWorkHeight);
 
-				if (targetXUpDown.Value < 0 || targetXUpDown.Value > targetMaxX) { targetXUpDown.BackColor = BackColor; }
-				if (targetYUpDown.Value < 0 || targetYUpDown.Value > targetMaxY) { targetYUpDown.BackColor = BackColor; }
+				if (targetXUpDown.Value < 0 || targetXUpDown.Value > targetMaxX) { targetXUpDown.BackColor = invalidColor; }
+				if (targetYUpDown.Value < 0 || targetYUpDown.Value > targetMaxY) { targetYUpDown.BackColor = invalidColor; }
 
 				if (setSizeCheckBox.Checked)
 				{
@@ -711,8 +709,8 @@ public sealed partial class PageSettingsForm : Form
 					// working width of 1920, so the width turns red.
 					int targetRight = (int)(targetXUpDown.Value + targetWidthUpDown.Value);
 					int targetBottom = (int)(targetYUpDown.Value + targetHeightUpDown.Value);
-					if (targetRight > targetMaxX) { targetWidthUpDown.BackColor = BackColor; }
-					if (targetBottom > targetMaxY) { targetHeightUpDown.BackColor = BackColor; }
+					if (targetRight > targetMaxX) { targetWidthUpDown.BackColor = invalidColor; }
+					if (targetBottom > targetMaxY) { targetHeightUpDown.BackColor = invalidColor; }
 				}
 			}
 		}
@@ -769,8 +767,7 @@ public sealed partial class PageSettingsForm : Form
 		testRule.CompileMatchers();
 
 		matches = RuleFinder.FindMatches(testRule, editedRule.Criteria().Windows());
-		var count = matches.Count;
-		switch (count)
+		switch (matches.Count)
 		{
 			// No match turns the strip red; one or more turn it green, with the count shown when
 			// there are several.
@@ -813,10 +810,10 @@ public sealed partial class PageSettingsForm : Form
 			match.Apply(testRule);
 		}
 
-		var comp = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082668)).GetIntValue();
+		var seconds = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082668)).GetIntValue();
 		// A negative setting falls back to 20.
-		if (comp < 0) { comp = 20; }
-		var countdown = new CountdownDialog(comp);
+		if (seconds < 0) { seconds = 20; }
+		var countdown = new CountdownDialog(seconds);
 
 		if (countdown.ShowDialog(this) == DialogResult.Cancel)
 		{

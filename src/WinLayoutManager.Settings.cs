@@ -214,7 +214,7 @@ public sealed class OptionsForm : Form
         // NumericUpDown throws ArgumentOutOfRangeException when Value is set outside
         // Minimum..Maximum (5..120). A stored delay of 0 or 200, for example, would stop the form
         // from being built.
-        nudOptInitDockRecallDelay.Value = (decimal)AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082668)).GetIntValue();
+        nudOptInitDockRecallDelay.Value = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296082668)).GetIntValue();
         cbDockLoadingErrorReport.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084622)).GetBoolValue();
         getDockRecallFailureDiagnostics.Checked = AppHost.GetSettings().GetConfigHandler().GetConfigItem(StringTable.GetString(1296084655)).GetBoolValue();
 
@@ -338,7 +338,7 @@ public sealed class OptionsForm : Form
     /// <summary>
     /// Returns false after showing a warning, leaving the form open with nothing stored.
     /// </summary>
-    private bool DockRecallDelayValueCheck()
+    private bool HotKeyKeySelectedCheck()
     {
         if (cbSaveDockLayoutHotKeyEnabled.Checked && string.IsNullOrEmpty(cmbSaveDockLayoutHotKey.Text))
         {
@@ -398,7 +398,7 @@ public sealed class OptionsForm : Form
                     // A new registration is tied to the main window as its owning control. A false
                     // result means registration failed, and the user is warned with a separate
                     // message.
-                    if (!AppHost.GetHotKeysHandler().SetSaveDockLayoutHotKey(hk, (Control)AppHost.GetMainWindow()))
+                    if (!AppHost.GetHotKeysHandler().SetSaveDockLayoutHotKey(hk, AppHost.GetMainWindow()))
                     {
                         MessageBox.Show(this,
                         Localizer.GetString(StringTable.GetString(1296078728)),
@@ -463,7 +463,7 @@ public sealed class OptionsForm : Form
                 // Otherwise we have to set a new one
                 else
                 {
-                    if (!AppHost.GetHotKeysHandler().SetRecallDockLayoutHotKey(hk, (Control)AppHost.GetMainWindow()))
+                    if (!AppHost.GetHotKeysHandler().SetRecallDockLayoutHotKey(hk, AppHost.GetMainWindow()))
                     {
                         MessageBox.Show(this,
                         Localizer.GetString(StringTable.GetString(1296078728)),
@@ -503,7 +503,7 @@ public sealed class OptionsForm : Form
     /// </summary>
     private void SaveData(object sender, System.EventArgs e)
     {
-        if (!DockRecallDelayValueCheck())
+        if (!HotKeyKeySelectedCheck())
         {
             return;
         }

@@ -61,9 +61,7 @@ namespace Lanvitec.UI.Support
 
         protected override int OnCompare(string left, string right)
         {
-            int result = String.Compare(left, right, true, System.Globalization.CultureInfo.CurrentCulture);
-
-            return result;
+            return String.Compare(left, right, true, System.Globalization.CultureInfo.CurrentCulture);
         }
     }
 
@@ -110,9 +108,7 @@ namespace Lanvitec.UI.Support
 
         protected virtual int OnCompare(string left, string right)
         {
-            int result = String.Compare(left, right, false, System.Globalization.CultureInfo.CurrentCulture);
-
-            return result;
+            return String.Compare(left, right, false, System.Globalization.CultureInfo.CurrentCulture);
         }
 
         private readonly int column;
